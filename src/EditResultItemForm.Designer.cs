@@ -31,7 +31,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EditResultItemForm));
-            LANNOLOR.Chart.ProfilePlot.ProfilePlotPresenter profilePlotPresenter1 = new LANNOLOR.Chart.ProfilePlot.ProfilePlotPresenter();
+            LANNOLOR.Chart.ProfilePlot.UI.ProfilePlotPresenter profilePlotPresenter1 = new LANNOLOR.Chart.ProfilePlot.UI.ProfilePlotPresenter();
             LANNOLOR.Chart.ProfilePlot.ProfilePlotAppearance profilePlotAppearance1 = new LANNOLOR.Chart.ProfilePlot.ProfilePlotAppearance();
             LANNOLOR.Chart.ProfilePlot.TextBase textBase29 = new LANNOLOR.Chart.ProfilePlot.TextBase();
             LANNOLOR.Chart.ProfilePlot.PlotText plotText6 = new LANNOLOR.Chart.ProfilePlot.PlotText();

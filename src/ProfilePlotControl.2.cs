@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using LANNOLOR.Chart.ProfilePlot.Interface;
 using LANNOLOR.Chart.TOC;
-using DevExpress.Charts.Native;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraCharts;
@@ -17,7 +16,6 @@ using LANNOLOR.Chart.ProfilePlot.UI.Properties;
 using LANNOLOR.Chart.TOC.Interface;
 using LANNOLOR.Chart.TOC.GUI;
 using LANNOLOR.ResultPresenter.ResultDataService.Interface;
-using LANNOLOR.Mike1D.Generic;
 
 namespace LANNOLOR.Chart.ProfilePlot.UI
 {
@@ -189,8 +187,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
             // Listeners are told after all appearance changes are applied, but still before the
             // chart leaves update mode.
-            if (bd != null)
-                bd(_plotPresenter.ProfilePlotAppearance, new System.EventArgs());
+            if (OnAppearanceChanged != null)
+                OnAppearanceChanged(_plotPresenter.ProfilePlotAppearance, new System.EventArgs());
 
             if (suspendLayout)EndUpdate();
 

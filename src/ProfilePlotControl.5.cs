@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Charts.Native;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
@@ -524,11 +523,11 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
         private void _OnPlotUpdate()
         {
-            if (bb == null)
+            if (OnPlotUpdate == null)
             {
                 return;
             }
-            bb(this, new EventArgs());
+            OnPlotUpdate(this, new EventArgs());
         }
 
         #endregion events
@@ -544,11 +543,11 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
         private void BarButtonItemNewPlotForm_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (az == null)
+            if (CreatePlotDocument == null)
             {
                 return;
             }
-            az(this, new EventArgs());
+            CreatePlotDocument(this, new EventArgs());
         }
 
         private void BarButtonItemNewPlot_ItemClick(object sender, ItemClickEventArgs e)
@@ -591,9 +590,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         {
             // The event is raised before the chart is redrawn, so the redraw and the results
             // refresh use the state after reversal.
-            if (bc != null)
+            if (OnReversePlot != null)
             {
-                bc(this, new EventArgs());
+                OnReversePlot(this, new EventArgs());
             }
             UpdateChart(false);
             UpdateResults();

@@ -5,13 +5,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data.Helpers;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Frames;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors;
 using LANNOLOR.Chart.ProfilePlot.Interface;
 using LANNOLOR.Chart.ProfilePlot.Res1D;
@@ -92,8 +88,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
         private void _OnNewPlot()
         {
-            if (ba != null)
-                ba(this, new System.EventArgs());
+            if (OnNewPlot != null)
+                OnNewPlot(this, new System.EventArgs());
         }
 
         private void UpdateChart(bool newPlot = false)
@@ -267,8 +263,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         private void _OnSelectionChanged()
         {
             // Listeners are told before the strips and lines are redrawn.
-            if (be != null && _selectionList != null)
-                be(this, new System.EventArgs());
+            if (OnSelectionChanged != null && _selectionList != null)
+                OnSelectionChanged(this, new System.EventArgs());
 
             UpdateSelection();
         }

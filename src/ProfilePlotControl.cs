@@ -6,16 +6,12 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Charts.DataDisplay.Native;
-using DevExpress.Charts.Native;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using LANNOLOR.Chart.ProfilePlot.Interface;
-using LANNOLOR.Chart.TOC.Primitives;
 
 namespace LANNOLOR.Chart.ProfilePlot.UI
 {

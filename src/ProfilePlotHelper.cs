@@ -28,7 +28,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         /// <summary>
         /// Gets the range MinValue allowing for side margins.
         /// </summary>
-        public static double GetRangeMinValue(VisualRange range)
+        public static double GetRangeMinValue(DevExpress.XtraCharts.VisualRange range)
         {
             // MinValue is unboxed straight to double. With MinValue 10 and a side margin of 2,
             // this gives 8.
@@ -38,7 +38,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         /// <summary>
         /// Gets the range MaxValue allowing for side margins.
         /// </summary>
-        public static double GetRangeMaxValue(VisualRange range)
+        public static double GetRangeMaxValue(DevExpress.XtraCharts.VisualRange range)
         {
             // With MaxValue 50 and a side margin of 2, this gives 52, so the margins widen the
             // range on both sides.

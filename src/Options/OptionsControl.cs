@@ -498,7 +498,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 
         private void ToolStripButtonAddLabel_Click(object sender, EventArgs e)
         {
-            var character = new Label();
+            var character = new LANNOLOR.Chart.ProfilePlot.Labeling.Label();
 
             ISeriesAppearance seriesAppearance = null;
 
