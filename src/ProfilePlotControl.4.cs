@@ -8,9 +8,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
     using System.Linq;
     using System.Windows.Forms;
 
-    using DevExpress.Charts.Native;
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Alerter;
     using DevExpress.XtraCharts;
 
     using LANNOLOR.Chart.ProfilePlot.Interface;

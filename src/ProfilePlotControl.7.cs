@@ -11,7 +11,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using System.Linq.Expressions;
 
 using LANNOLOR.Chart.ProfilePlot;

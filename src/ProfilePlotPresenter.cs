@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using LANNOLOR.Chart.ProfilePlot.Interface;
+using LANNOLOR.Chart.ProfilePlot.Res1D;
 using LANNOLOR.Chart.ProfilePlot.UI.Properties;
 using LANNOLOR.Chart.TOC;
 using DevExpress.Utils;
