@@ -45,8 +45,8 @@ namespace LANNOLOR.Chart.ProfilePlot.Interface
         MinMax,
         TsSeries,
         UserDefined,
-        UserDefinedData,
-        Season
+        Season,
+        UserDefinedData = Normal
     }
 
     /// <summary>
