@@ -1,0 +1,108 @@
+// Test helpers: the example's host form with its control, the parts of it a user reaches, and
+// modal dialogs driven from their opened form on a timer.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using LANNOLOR.Chart.ProfilePlot.UI;
+using LANNOLOR.Chart.TOC;
+using ProfilePlotExample;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ProfilePlot.Tests
+{
+    internal sealed class Host : IDisposable
+    {
+        public readonly MainForm Form = new MainForm();
+
+        /// <summary>Shows the example form; with newPlot, clicks New plot as a user starts.</summary>
+        public Host(bool newPlot = true)
+        {
+            Form.Show();
+            Application.DoEvents();
+            if (newPlot)
+                Click("New plot");
+        }
+
+        public ProfilePlotControl Plot { get { return Find<ProfilePlotControl>(Form); } }
+        public ChartControl Chart { get { return Find<ChartControl>(Plot); } }
+        public TableOfContent Toc { get { return Find<TableOfContent>(Plot); } }
+        public XYDiagram Diagram { get { return (XYDiagram)Chart.Diagram; } }
+
+        public Series Series(string name)
+        {
+            return Chart.Series.Cast<Series>().Single(s => s.Name == name);
+        }
+
+        /// <summary>The toolbar item with this caption.</summary>
+        public ToolStripItem Tool(string caption)
+        {
+            return Plot.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == caption);
+        }
+
+        public void Click(string caption)
+        {
+            Tool(caption).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the chart's context-menu item with this text.</summary>
+        public void Menu(string text)
+        {
+            Chart.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static T Find<T>(Control parent, string name = null) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                var found = child as T;
+                if (found != null && (name == null || child.Name == name))
+                    return found;
+                found = Find<T>(child, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Calls open, which shows a modal form, and runs drive on that form once it is open. The
+        /// drive must close the form.
+        /// </summary>
+        public static void Drive<T>(Action open, Action<T> drive) where T : Form
+        {
+            Exception error = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    drive(form);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    form.Close();
+                }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            if (error != null)
+                throw new Exception("driving " + typeof(T).Name + " failed", error);
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Linq;
+using DevExpress.XtraCharts;
+using Xunit;
+
+namespace ProfilePlot.Tests
+{
+    public class PlotTests
+    {
+        [Fact]
+        public void HostDataSourceIsPlottedWithLevelsLabelsAndLines()
+        {
+            using (var host = new Host(false))
+            {
+                var ground = host.Series("Ground level");
+                Assert.Equal(new[] { 0d, 80, 200, 215, 310 }, ground.Points.Cast<SeriesPoint>().Select(p => p.NumericalArgument));
+                Assert.Equal(12d, ground.Points[0].Values[0]);
+                Assert.Equal(6.1, host.Series("Bottom level").Points[3].Values[0]);
+                Assert.Equal(11.5, host.Series("Critical level c1").Points[0].Values[0]);
+                // node level bars span bottom to ground
+                Assert.Equal(new[] { 8d, 12 }, host.Series("Node level").Points[0].Values.Take(2));
+                // a vertical line with the node's label at each node
+                Assert.Equal(new[] { "N1", "N2", "N3", "N4", "N5" }, host.Diagram.AxisX.ConstantLines.Cast<ConstantLine>().Select(c => c.Title.Text));
+                // label axes below the plot: node ids and edge ids, and the edge type labels
+                var labels = host.Diagram.SecondaryAxesX.Cast<SecondaryAxisX>().SelectMany(a => a.CustomLabels.Cast<CustomAxisLabel>().Select(l => l.Name)
+                    .Concat(a.Strips.Cast<Strip>().Select(s => s.AxisLabelText))).ToList();
+                Assert.Contains("N3", labels);
+                Assert.Contains("L2", labels);
+                var annotations = host.Chart.AnnotationRepository.OfType<TextAnnotation>().Select(a => a.Text).ToList();
+                Assert.Equal(3, annotations.Count(t => t == "Pipe"));
+                Assert.Contains("Weir", annotations);
+                // the x-axis caption box names the visible label axes
+                Assert.Contains("Node", host.Chart.Annotations.OfType<TextAnnotation>().Single(a => a.Name == "XAxisText").Text);
+            }
+        }
+    }
+}
