@@ -243,6 +243,9 @@ namespace DevExpress.XtraCharts
         protected override void OnPaint(PaintEventArgs e)
         {
             Render(e.Graphics, ClientRectangle);
+            // Element properties set without a notice (fonts, colours) change the layout, so a
+            // partly exposed chart is painted whole once more.
+            if (e.ClipRectangle != ClientRectangle) Invalidate();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
