@@ -95,9 +95,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             // A null name leaves the styles and the stored default name unchanged.
             if (sourceName == null)
                 return;
-            // Styles with no source or the "default" source are moved onto the given name, so the
-            // legend shows them under that source.
-            var styleAppearances = tableOfContent1.StyleAppeareanceList.Where(sa => sa.TocSource == null || sa.TocSource == "default");
+            // Styles and series with no source or the "default" source are moved onto the given
+            // name, so the legend shows them under that source and hiding it hides them all.
+            var styleAppearances = tableOfContent1.StyleAppeareanceList.Concat(_plotPresenter.ProfilePlotAppearance.SeriesAppearances).Distinct().Where(sa => sa.TocSource == null || sa.TocSource == "default");
             foreach (var style in styleAppearances)
                 style.TocSource = sourceName;
             _defaultSourceName = sourceName;

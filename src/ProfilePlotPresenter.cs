@@ -760,11 +760,11 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             ret.Add(new KeyValuePair<Tables, IEnumerable<string>>(Tables.Nodes, ids.Distinct()));
 
             // A link-like element is taken when it lies wholly inside the range, or when it covers
-            // the whole range. Each case is written for both orders of x1 and x2. For example,
+            // the whole range. The ends are put in order first. For example,
             // with a range from 3 to 12.5, an element from 4 to 10 and an element from 0 to 20 are
             // both selected. This one filter is reused for every table below, so each of those
             // tables needs Position and PositionEnd columns.
-            filter = string.Format("(Position >= {0} AND PositionEnd <= {1}) OR (Position >= {1} AND PositionEnd <= {0}) OR (Position <= {0} AND PositionEnd >= {1}) OR (Position <= {1} AND PositionEnd >= {0})", sx1, sx2);
+            filter = string.Format("(Position >= {0} AND PositionEnd <= {1}) OR (Position <= {0} AND PositionEnd >= {1})", x1 <= x2 ? sx1 : sx2, x1 <= x2 ? sx2 : sx1);
 
             data = ProfilePlotDataSource.NetworkData.Tables[Tables.Links.ToString()];
             // A new list for each table, because the previous Distinct sequence still reads the

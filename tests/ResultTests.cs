@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using LANNOLOR.Chart.ProfilePlot.UI;
+using Xunit;
+
+namespace ProfilePlot.Tests
+{
+    public class ResultTests
+    {
+        static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.res1d");
+
+        /// <summary>Drives the add result dialog opened by open: picks file, item (0 water level, 1 discharge, -1 none), plot type (file "" keeps the preselected file), title and group; then Add.</summary>
+        static void Add(Action open, int item, string plotType, string title = null, string group = null, string file = null)
+        {
+            Host.Drive<EditResultItemForm>(open, form =>
+            {
+                Pick(form, file ?? Sample, item);
+                Host.Find<RadioButton>(form, "radioButton" + plotType).PerformClick();
+                if (title != null)
+                    Host.Find<TextEdit>(form, "textEditTitle").EditValue = title;
+                if (group != null)
+                    Host.Find<TextEdit>(form, "textEditGroup").EditValue = group;
+                Host.Find<SimpleButton>(form, "simpleButtonAdd").PerformClick();
+            });
+        }
+
+        static void Pick(Form form, string file, int item)
+        {
+            var files = Host.Find<ComboBox>(Host.Find<ComboBoxEdit>(form, "comboBoxEditFiles"));
+            files.SelectedIndex = files.Items.IndexOf(file);
+            var items = Host.Find<ComboBox>(Host.Find<LookUpEdit>(form, "lookUpEditItem"));
+            items.Focus();
+            Application.DoEvents();
+            items.SelectedIndex = item;
+        }
+
+        static double[] Args(Series s) { return s.Points.Cast<SeriesPoint>().Select(p => p.NumericalArgument).ToArray(); }
+        static double[] Values(Series s) { return s.Points.Cast<SeriesPoint>().Select(p => p.Values[0]).ToArray(); }
+
+        [Fact]
+        public void AddedResultsArePlottedFromTheFileAtTheirPositions()
+        {
+            using (var host = new Host())
+            {
+                Add(() => host.Click("Add result item"), 0, "Maximum", "Max level", "G");
+                var max = host.Series("Max level");
+                Assert.Equal(new[] { 0d, 80, 200, 215, 310 }, Args(max));
+                Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(max));
+                Assert.Null(host.Diagram.SecondaryAxesY.Cast<object>().FirstOrDefault());
+                Assert.Contains(Host.Find<TreeView>(host.Toc).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "G" && n.Nodes[0].Text == "Max level");
+                // the table of contents' add; discharge is out of the level range: second y axis
+                var add = Host.Find<ToolStrip>(host.Toc).Items["buttonAdd"];
+                Add(() => add.PerformClick(), 1, "Maximum");
+                var q = host.Series("sample - Discharge (l/s) - Maximum");
+                Assert.Equal(new[] { 40d, 140, 207.5, 262.5 }, Args(q));
+                Assert.Equal(new[] { 420d, 440, 460, 480 }, Values(q));
+                Assert.Same(host.Diagram.SecondaryAxesY[0], ((LineSeriesView)q.View).AxisY);
+            }
+        }
+
+        [Fact]
+        public void StatisticsAggregateAllTimeStepsAndFollowAReversedProfile()
+        {
+            using (var host = new Host())
+            {
+                Add(() => host.Click("Add result item"), 0, "Minimum", "Min");
+                Add(() => host.Click("Add result item"), 0, "Average", "Avg");
+                Assert.Equal(11.2, Values(host.Series("Min"))[0]);
+                Assert.Equal(new[] { 11.8, 11.4, 10.9, 10.5, 10.0 }, Values(host.Series("Avg")).Select(v => Math.Round(v, 9)));
+                host.Click("Reverse");
+                // N1 now lies at x = 310, N5 at 0
+                Assert.Equal(new[] { 0d, 95, 110, 230, 310 }, Args(host.Series("Min")));
+                Assert.Equal(new[] { 9.4, 9.9, 10.3, 10.8, 11.2 }, Values(host.Series("Min")));
+                Assert.Equal(new[] { 10.0, 10.5, 10.9, 11.4, 11.8 }, Values(host.Series("Avg")).Select(v => Math.Round(v, 9)));
+            }
+        }
+
+        [Fact]
+        public void AddIsEnabledOnlyOnceAnItemIsChosen()
+        {
+            using (var host = new Host())
+            {
+                var states = new List<bool>();
+                Action<EditResultItemForm> drive = form =>
+                {
+                    var add = Host.Find<SimpleButton>(form, "simpleButtonAdd");
+                    states.Add(add.Enabled);
+                    Pick(form, Sample, -1);
+                    states.Add(add.Enabled);
+                    Pick(form, Sample, 0);
+                    states.Add(add.Enabled);
+                    add.PerformClick();
+                };
+                Host.Drive(() => host.Click("Add result item"), drive);
+                // a second dialog starts without an item again
+                Host.Drive(() => host.Click("Add result item"), drive);
+                Assert.Equal(new[] { false, false, true, false, false, true }, states);
+            }
+        }
+
+        [Fact]
+        public void AnUnreadableFileWarnsAndAddsNothing()
+        {
+            using (var host = new Host())
+            {
+                Add(() => host.Click("Add result item"), 0, "Maximum");
+                var data = host.Plot.ProfilePlotDataSource;
+                var rows = data.NetworkData.Tables["TimeSeriesNodes"].Rows.Count;
+                var count = host.Chart.Series.Count;
+                // a file the host offers, overwritten with junk, then dropped on the table of contents
+                var junk = Path.GetTempFileName();
+                File.Copy(Sample, junk, true);
+                var file = ProfilePlotHelper.GetTsFileProperties(junk);
+                host.Plot.ResultFiles.Add(file);
+                File.WriteAllText(junk, "junk");
+                var drop = new DragEventArgs(new DataObject(file), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                string caption = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    caption = box.Text;
+                    box.Close();
+                };
+                timer.Start();
+                Add(() => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.Toc, new object[] { drop }), 0, "Maximum", file: "");
+                timer.Dispose();
+                File.Delete(junk);
+                Assert.Equal("Add result item", caption);
+                Assert.Equal(count, host.Chart.Series.Count);
+                // the data read before stays
+                Assert.Equal(rows, data.NetworkData.Tables["TimeSeriesNodes"].Rows.Count);
+                Assert.Equal(6, data.AllDateTimes.Count);
+            }
+        }
+
+        [Fact]
+        public void AnimationStepsThroughTimeAndGoesToATime()
+        {
+            using (var host = new Host())
+            {
+                Add(() => host.Click("Add result item"), 0, "Animation", "Anim");
+                var anim = host.Series("Anim");
+                Assert.Equal(new[] { 11.2, 10.8, 10.3, 9.9, 9.4 }, Values(anim));
+                var time = host.Chart.Titles[2];
+                Assert.EndsWith(" 00:00:00.00", time.Text);
+                var start = host.Tool("Start animation");
+                start.PerformClick();
+                Assert.Equal("Pause", start.ToolTipText);
+                for (var i = 0; i < 100 && time.Text.EndsWith(" 00:00:00.00"); i++)
+                    Application.DoEvents();
+                start.PerformClick();
+                Assert.Equal("Resume", start.ToolTipText);
+                var paused = time.Text;
+                for (var i = 0; i < 20; i++)
+                    Application.DoEvents();
+                Assert.Equal(paused, time.Text);
+                // N1's level at the shown hour
+                Assert.Equal(new[] { 11.2, 11.6, 12.1, 12.4, 12.0, 11.5 }[int.Parse(paused.Substring(paused.Length - 11, 2))], Values(anim)[0]);
+                host.Plot.TimeStep = new DateTime(2026, 1, 1, 3, 0, 0);
+                Application.DoEvents();
+                Assert.EndsWith(" 03:00:00.00", time.Text);
+                Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(anim));
+            }
+        }
+    }
+}
