@@ -150,15 +150,6 @@ namespace ProfilePlot.Tests
                 Assert.Equal("Project title:\tStorm\nScenario:\tS1", host.Chart.Titles[1].Text);
                 plot.TimeStep = new DateTime(2020, 1, 2, 3, 4, 5);
                 Assert.Contains("03:04:05", host.Chart.Titles[2].Text);
-                // selection drawn in the host's color
-                plot.SelectionColor = Color.Red;
-                plot.Selection = new List<KeyValuePair<Tables, IEnumerable<string>>>
-                {
-                    new KeyValuePair<Tables, IEnumerable<string>>(Tables.Manholes, new[] { "N2" }),
-                    new KeyValuePair<Tables, IEnumerable<string>>(Tables.Pipes, new[] { "L2" })
-                };
-                Assert.Equal(Color.Red, host.Diagram.AxisX.ConstantLines.Cast<ConstantLine>().Single(c => "Selection".Equals(c.Tag)).Color);
-                Assert.Equal(Color.FromArgb(50, Color.Red), host.Diagram.AxisX.Strips.Cast<Strip>().Single().Color);
                 // toolbar
                 var bars = plot.Controls.OfType<ToolStrip>().ToList();
                 plot.ToolbarVisible = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -164,7 +165,11 @@ namespace ProfilePlot.Tests
                 Assert.Equal(paused, time.Text);
                 // N1's level at the shown hour
                 Assert.Equal(new[] { 11.2, 11.6, 12.1, 12.4, 12.0, 11.5 }[int.Parse(paused.Substring(paused.Length - 11, 2))], Values(anim)[0]);
-                host.Plot.TimeStep = new DateTime(2026, 1, 1, 3, 0, 0);
+                // from the first step, a time typed into the go-to box goes to the nearest step
+                host.Plot.TimeStep = new DateTime(2026, 1, 1);
+                var box = (ToolStripTextBox)host.Tool("Go to time step");
+                box.Text = new DateTime(2026, 1, 1, 2, 40, 0).ToString(CultureInfo.CurrentCulture);
+                typeof(ToolStripControlHost).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
                 Application.DoEvents();
                 Assert.EndsWith(" 03:00:00.00", time.Text);
                 Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(anim));
