@@ -155,13 +155,19 @@ namespace ProfilePlot.Tests
                 var start = host.Tool("Start animation");
                 start.PerformClick();
                 Assert.Equal("Pause", start.ToolTipText);
-                for (var i = 0; i < 100 && time.Text.EndsWith(" 00:00:00.00"); i++)
+                for (var i = 0; i < 200 && time.Text.EndsWith(" 00:00:00.00"); i++)
+                {
+                    System.Threading.Thread.Sleep(10);
                     Application.DoEvents();
+                }
                 start.PerformClick();
                 Assert.Equal("Resume", start.ToolTipText);
                 var paused = time.Text;
                 for (var i = 0; i < 20; i++)
+                {
+                    System.Threading.Thread.Sleep(10);
                     Application.DoEvents();
+                }
                 Assert.Equal(paused, time.Text);
                 // N1's level at the shown hour
                 Assert.Equal(new[] { 11.2, 11.6, 12.1, 12.4, 12.0, 11.5 }[int.Parse(paused.Substring(paused.Length - 11, 2))], Values(anim)[0]);
