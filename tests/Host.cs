@@ -1,9 +1,11 @@
 // Test helpers: the example's host form with its control, the parts of it a user reaches, and
 // modal dialogs driven from their opened form on a timer.
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
 using LANNOLOR.Chart.ProfilePlot.UI;
 using LANNOLOR.Chart.TOC;
 using ProfilePlotExample;
@@ -98,6 +100,34 @@ namespace ProfilePlot.Tests
             timer.Dispose();
             if (error != null)
                 throw new Exception("driving " + typeof(T).Name + " failed", error);
+        }
+
+        public static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.res1d");
+
+        /// <summary>Drives the add result dialog opened by open: picks file, item (0 water level, 1 discharge, -1 none), plot type (file "" keeps the preselected file), title and group; then Add.</summary>
+        public static void AddResult(Action open, int item, string plotType, string title = null, string group = null, string file = null)
+        {
+            Drive<EditResultItemForm>(open, form =>
+            {
+                PickResult(form, file ?? Sample, item);
+                Find<RadioButton>(form, "radioButton" + plotType).PerformClick();
+                if (title != null)
+                    Find<TextEdit>(form, "textEditTitle").EditValue = title;
+                if (group != null)
+                    Find<TextEdit>(form, "textEditGroup").EditValue = group;
+                Find<SimpleButton>(form, "simpleButtonAdd").PerformClick();
+            });
+        }
+
+        /// <summary>Picks a file offered in the add-result dialog, then an item from its opened list.</summary>
+        public static void PickResult(Form form, string file, int item)
+        {
+            var files = Find<ComboBox>(Find<ComboBoxEdit>(form, "comboBoxEditFiles"));
+            files.SelectedIndex = files.Items.IndexOf(file);
+            var items = Find<ComboBox>(Find<LookUpEdit>(form, "lookUpEditItem"));
+            items.Focus();
+            Application.DoEvents();
+            items.SelectedIndex = item;
         }
 
         public void Dispose()

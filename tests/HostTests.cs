@@ -5,10 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraEditors;
 using LANNOLOR.Chart.ProfilePlot;
 using LANNOLOR.Chart.ProfilePlot.Interface;
-using LANNOLOR.Chart.ProfilePlot.UI;
 using ProfilePlotExample;
 using Xunit;
 
@@ -81,16 +79,7 @@ namespace ProfilePlot.Tests
                 var bar = Host.Find<ToolStrip>(host.Toc, "toolStrip");
                 Func<string, TreeNode> node = text => Nodes(tree.Nodes).First(n => n.Text == text);
                 Func<string, bool> visible = name => host.Series(name).Visible;
-                Host.Drive<EditResultItemForm>(() => bar.Items["buttonAdd"].PerformClick(), f =>
-                {
-                    Host.Find<ComboBox>(Host.Find<ComboBoxEdit>(f, "comboBoxEditFiles")).SelectedIndex = 0;
-                    var items = Host.Find<ComboBox>(Host.Find<LookUpEdit>(f, "lookUpEditItem"));
-                    items.Focus();
-                    Application.DoEvents();
-                    items.SelectedIndex = 0;
-                    Host.Find<TextEdit>(f, "textEditTitle").EditValue = "Max";
-                    Host.Find<SimpleButton>(f, "simpleButtonAdd").PerformClick();
-                });
+                Host.AddResult(() => bar.Items["buttonAdd"].PerformClick(), 0, "Average", "Max");
                 // one entry: the whole style group follows
                 node("Ground level").Checked = false;
                 Assert.False(visible("Ground level") || visible("Ground level c"));

@@ -14,33 +14,6 @@ namespace ProfilePlot.Tests
 {
     public class ResultTests
     {
-        static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.res1d");
-
-        /// <summary>Drives the add result dialog opened by open: picks file, item (0 water level, 1 discharge, -1 none), plot type (file "" keeps the preselected file), title and group; then Add.</summary>
-        static void Add(Action open, int item, string plotType, string title = null, string group = null, string file = null)
-        {
-            Host.Drive<EditResultItemForm>(open, form =>
-            {
-                Pick(form, file ?? Sample, item);
-                Host.Find<RadioButton>(form, "radioButton" + plotType).PerformClick();
-                if (title != null)
-                    Host.Find<TextEdit>(form, "textEditTitle").EditValue = title;
-                if (group != null)
-                    Host.Find<TextEdit>(form, "textEditGroup").EditValue = group;
-                Host.Find<SimpleButton>(form, "simpleButtonAdd").PerformClick();
-            });
-        }
-
-        static void Pick(Form form, string file, int item)
-        {
-            var files = Host.Find<ComboBox>(Host.Find<ComboBoxEdit>(form, "comboBoxEditFiles"));
-            files.SelectedIndex = files.Items.IndexOf(file);
-            var items = Host.Find<ComboBox>(Host.Find<LookUpEdit>(form, "lookUpEditItem"));
-            items.Focus();
-            Application.DoEvents();
-            items.SelectedIndex = item;
-        }
-
         static double[] Args(Series s) { return s.Points.Cast<SeriesPoint>().Select(p => p.NumericalArgument).ToArray(); }
         static double[] Values(Series s) { return s.Points.Cast<SeriesPoint>().Select(p => p.Values[0]).ToArray(); }
 
@@ -49,7 +22,7 @@ namespace ProfilePlot.Tests
         {
             using (var host = new Host())
             {
-                Add(() => host.Click("Add result item"), 0, "Maximum", "Max level", "G");
+                Host.AddResult(() => host.Click("Add result item"), 0, "Maximum", "Max level", "G");
                 var max = host.Series("Max level");
                 Assert.Equal(new[] { 0d, 80, 200, 215, 310 }, Args(max));
                 Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(max));
@@ -57,7 +30,7 @@ namespace ProfilePlot.Tests
                 Assert.Contains(Host.Find<TreeView>(host.Toc).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "G" && n.Nodes[0].Text == "Max level");
                 // the table of contents' add; discharge is out of the level range: second y axis
                 var add = Host.Find<ToolStrip>(host.Toc).Items["buttonAdd"];
-                Add(() => add.PerformClick(), 1, "Maximum");
+                Host.AddResult(() => add.PerformClick(), 1, "Maximum");
                 var q = host.Series("sample - Discharge (l/s) - Maximum");
                 Assert.Equal(new[] { 40d, 140, 207.5, 262.5 }, Args(q));
                 Assert.Equal(new[] { 420d, 440, 460, 480 }, Values(q));
@@ -70,8 +43,8 @@ namespace ProfilePlot.Tests
         {
             using (var host = new Host())
             {
-                Add(() => host.Click("Add result item"), 0, "Minimum", "Min");
-                Add(() => host.Click("Add result item"), 0, "Average", "Avg");
+                Host.AddResult(() => host.Click("Add result item"), 0, "Minimum", "Min");
+                Host.AddResult(() => host.Click("Add result item"), 0, "Average", "Avg");
                 Assert.Equal(11.2, Values(host.Series("Min"))[0]);
                 Assert.Equal(new[] { 11.8, 11.4, 10.9, 10.5, 10.0 }, Values(host.Series("Avg")).Select(v => Math.Round(v, 9)));
                 host.Click("Reverse");
@@ -92,9 +65,9 @@ namespace ProfilePlot.Tests
                 {
                     var add = Host.Find<SimpleButton>(form, "simpleButtonAdd");
                     states.Add(add.Enabled);
-                    Pick(form, Sample, -1);
+                    Host.PickResult(form, Host.Sample, -1);
                     states.Add(add.Enabled);
-                    Pick(form, Sample, 0);
+                    Host.PickResult(form, Host.Sample, 0);
                     states.Add(add.Enabled);
                     add.PerformClick();
                 };
@@ -110,13 +83,13 @@ namespace ProfilePlot.Tests
         {
             using (var host = new Host())
             {
-                Add(() => host.Click("Add result item"), 0, "Maximum");
+                Host.AddResult(() => host.Click("Add result item"), 0, "Maximum");
                 var data = host.Plot.ProfilePlotDataSource;
                 var rows = data.NetworkData.Tables["TimeSeriesNodes"].Rows.Count;
                 var count = host.Chart.Series.Count;
                 // a file the host offers, overwritten with junk, then dropped on the table of contents
                 var junk = Path.GetTempFileName();
-                File.Copy(Sample, junk, true);
+                File.Copy(Host.Sample, junk, true);
                 var file = ProfilePlotHelper.GetTsFileProperties(junk);
                 host.Plot.ResultFiles.Add(file);
                 File.WriteAllText(junk, "junk");
@@ -131,7 +104,7 @@ namespace ProfilePlot.Tests
                     box.Close();
                 };
                 timer.Start();
-                Add(() => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.Toc, new object[] { drop }), 0, "Maximum", file: "");
+                Host.AddResult(() => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.Toc, new object[] { drop }), 0, "Maximum", file: "");
                 timer.Dispose();
                 File.Delete(junk);
                 Assert.Equal("Add result item", caption);
@@ -147,7 +120,7 @@ namespace ProfilePlot.Tests
         {
             using (var host = new Host())
             {
-                Add(() => host.Click("Add result item"), 0, "Animation", "Anim");
+                Host.AddResult(() => host.Click("Add result item"), 0, "Animation", "Anim");
                 var anim = host.Series("Anim");
                 Assert.Equal(new[] { 11.2, 10.8, 10.3, 9.9, 9.4 }, Values(anim));
                 var time = host.Chart.Titles[2];
