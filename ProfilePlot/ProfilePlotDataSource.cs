@@ -15,7 +15,8 @@ namespace LANNOLOR.Chart.ProfilePlot
     /// TimeSeriesEdges: one row per element, position, quantity (ItemType) and time step.
     /// A result is placed where its element lies in the current network tables (a node at its
     /// Position, an edge at its middle), so it follows a reversed or refreshed profile; the
-    /// result rows are kept aside, as the control empties every table before a refill.
+    /// result rows are kept aside per item, as the control empties every table before a refill and
+    /// reads only some files again.
     /// </summary>
     public class ProfilePlotDataSource : IProfilePlotDataSource
     {
@@ -106,9 +107,19 @@ namespace LANNOLOR.Chart.ProfilePlot
             if (table == null || !table.Columns.Contains("Value"))
                 return Enumerable.Empty<KeyValuePair<double, List<DataRow>>>();
             DataTable kept;
-            if (table.Rows.Count > 0 && (_changed.Remove(tableName) || !_kept.ContainsKey(tableName)))
-                _kept[tableName] = table.Copy();
-            else if (table.Rows.Count == 0 && _kept.TryGetValue(tableName, out kept))
+            _kept.TryGetValue(tableName, out kept);
+            if (table.Rows.Count > 0 && (_changed.Remove(tableName) || kept == null))
+            {
+                // An emptied table that a file refilled holds only that file's items: the kept
+                // rows of the other items stay.
+                var copy = table.Copy();
+                var items = new HashSet<string>(table.Rows.Cast<DataRow>().Select(Item));
+                if (kept != null)
+                    foreach (var row in kept.Rows.Cast<DataRow>().Where(r => !items.Contains(Item(r))))
+                        copy.ImportRow(row);
+                _kept[tableName] = kept = copy;
+            }
+            if (kept != null)
                 table = kept;
             var x = Positions(tableName == TimeSeriesTables[1]);
             return table.Rows.Cast<DataRow>()
@@ -117,6 +128,11 @@ namespace LANNOLOR.Chart.ProfilePlot
                 .GroupBy(r => new { Id = Convert.ToString(r["Id"]), Position = x.ContainsKey(Convert.ToString(r["Id"])) ? x[Convert.ToString(r["Id"])] : Convert.ToDouble(r["Position"]) })
                 .OrderBy(g => g.Key.Position)
                 .Select(g => new KeyValuePair<double, List<DataRow>>(g.Key.Position, g.OrderBy(r => (DateTime)r["DateTime"]).ToList()));
+        }
+
+        private static string Item(DataRow row)
+        {
+            return row["NetType"] + "/" + row["ItemType"];
         }
 
         /// <summary>Where each node (its Position) or edge (its middle) lies in the current network tables.</summary>

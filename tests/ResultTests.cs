@@ -56,6 +56,24 @@ namespace ProfilePlot.Tests
         }
 
         [Fact]
+        public void ResultsOfTwoFilesWithOtherItemsBothKeepTheirPointsAfterReverse()
+        {
+            using (var host = new Host())
+            {
+                var depth = Path.Combine(Path.GetTempPath(), "depth.res1d");
+                File.WriteAllText(depth, "# result stand-in v1\nTIMES 2026-01-01T00:00:00 2026-01-01T01:00:00\nITEM Depth Node \"Depth\"\nN1 1 3\nN2 2 4\nN3 3 5\nN4 4 6\nN5 5 7\n");
+                host.Plot.ResultFiles.Add(ProfilePlotHelper.GetTsFileProperties(depth));
+                Host.AddResult(() => host.Click("Add result item"), 0, "Average", "Depth", file: depth);
+                // the sample's animated water level is read again on Reverse
+                Host.AddResult(() => host.Click("Add result item"), 0, "Animation", "Level");
+                host.Click("Reverse");
+                File.Delete(depth);
+                Assert.Equal(new[] { 6d, 5, 4, 3, 2 }, Values(host.Series("Depth")));
+                Assert.Equal(new[] { 9.4, 9.9, 10.3, 10.8, 11.2 }, Values(host.Series("Level")));
+            }
+        }
+
+        [Fact]
         public void AddIsEnabledOnlyOnceAnItemIsChosen()
         {
             using (var host = new Host())

@@ -15,7 +15,8 @@ namespace LANNOLOR.Chart.ProfilePlot.Res1D
     {
         /// <summary>
         /// Reads every item of the given net type from the file into TimeSeriesNodes (nodes) or
-        /// TimeSeriesEdges (all other types), replacing the rows of that net type, and sets
+        /// TimeSeriesEdges (all other types), replacing the rows of the items (quantity ids) that it
+        /// holds for that net type, while the rows of other items stay, and sets
         /// AllDateTimes to the file's time steps. Each value is placed where its element lies in the
         /// profile (Nodes, else BaseNodes; Links, else BaseEdges, by Id): a node at its Position, an
         /// edge at its middle. Elements not in the profile are skipped. Answers false, changing
@@ -42,6 +43,7 @@ namespace LANNOLOR.Chart.ProfilePlot.Res1D
                     }
                 }
                 string netName = netType.ToString();
+                var items = new HashSet<string>(result.GetTsItemSet().Where(s => s.NetType == netType).Select(s => s.Q.Id));
 
                 var rows = new List<DataRow>();
                 foreach (var set in result.GetTsItemSet().Where(s => s.NetType == netType))
@@ -68,7 +70,7 @@ namespace LANNOLOR.Chart.ProfilePlot.Res1D
                 }
                 // The table changes only once everything has been read.
                 table.BeginLoadData();
-                foreach (var row in table.Rows.Cast<DataRow>().Where(r => Convert.ToString(r["NetType"]) == netName).ToList())
+                foreach (var row in table.Rows.Cast<DataRow>().Where(r => Convert.ToString(r["NetType"]) == netName && items.Contains(Convert.ToString(r["ItemType"]))).ToList())
                     table.Rows.Remove(row);
                 foreach (var row in rows)
                     table.Rows.Add(row);
