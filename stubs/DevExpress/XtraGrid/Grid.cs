@@ -523,7 +523,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.EditValueChanged += (s, e) => Post(rowHandle, column, editor.EditValue);
             editor.Leave += (s, e) =>
             {
-                if (GridControl.IsHandleCreated) GridControl.BeginInvoke((Action)CloseEditor);
+                if (GridControl.IsHandleCreated) GridControl.BeginInvoke((Action)(() => { if (_editor == editor) CloseEditor(); }));
             };
             _editor = editor;
             GridControl.Controls.Add(editor);
