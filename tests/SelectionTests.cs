@@ -43,6 +43,21 @@ namespace ProfilePlot.Tests
             Assert.Equal(down, Control.ModifierKeys == Keys.Control);
         }
 
+        // Turns the mouse wheel up (zoom in) on the X display over the chart at argument x and level
+        // y, after a click there: Mono sends wheel events to the focused control only.
+        private static void Wheel(Host host, double x, double y)
+        {
+            var p = host.Chart.PointToScreen(host.Diagram.DiagramToPoint(x, y).Point);
+            var max = host.Diagram.AxisX.VisualRange.MaxValue;
+            host.Form.Activate();
+            Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 click 4", p.X, p.Y)).WaitForExit();
+            for (var i = 0; i < 100 && max.Equals(host.Diagram.AxisX.VisualRange.MaxValue); i++)
+            {
+                Thread.Sleep(10);
+                Application.DoEvents();
+            }
+        }
+
         private static string[] Ids(IEnumerable<KeyValuePair<Tables, IEnumerable<string>>> selection, Tables table)
         {
             return selection.Where(s => s.Key == table).SelectMany(s => s.Value).OrderBy(s => s).ToArray();
@@ -174,15 +189,14 @@ namespace ProfilePlot.Tests
             {
                 var x = host.Diagram.AxisX;
                 var y = host.Diagram.AxisY;
+                Func<object[]> whole = () => new[] { x.WholeRange.MinValue, x.WholeRange.MaxValue, y.WholeRange.MinValue, y.WholeRange.MaxValue };
+                Func<object[]> visual = () => new[] { x.VisualRange.MinValue, x.VisualRange.MaxValue, y.VisualRange.MinValue, y.VisualRange.MaxValue };
                 foreach (Action zoom in new Action[] { () => host.Click("Zoom to full extent"), () => host.Menu("Zoom to full extent"), host.Plot.ZoomFullExtentAction })
                 {
-                    x.VisualRange.MinValue = 100d;
-                    x.VisualRange.MaxValue = 150d;
-                    y.VisualRange.MinValue = 9d;
-                    y.VisualRange.MaxValue = 10d;
+                    Wheel(host, 100, 9);
+                    Assert.NotEqual(whole(), visual());
                     zoom();
-                    Assert.Equal(new[] { x.WholeRange.MinValue, x.WholeRange.MaxValue, y.WholeRange.MinValue, y.WholeRange.MaxValue },
-                        new[] { x.VisualRange.MinValue, x.VisualRange.MaxValue, y.VisualRange.MinValue, y.VisualRange.MaxValue });
+                    Assert.Equal(whole(), visual());
                 }
                 // fixed limits of the appearance win; a NaN limit takes the whole range
                 var range = host.Plot.ProfilePlotAppearance.XAxisAppearance.VisualRange;
@@ -200,19 +214,15 @@ namespace ProfilePlot.Tests
             {
                 var x = host.Diagram.AxisX.VisualRange;
                 var y = host.Diagram.AxisY.VisualRange;
-                Func<double[]> yRange = () => new[] { Convert.ToDouble(y.MinValue), Convert.ToDouble(y.MaxValue) };
-                y.MinValue = 9d;
-                y.MaxValue = 11d;
-                x.MinValue = 0d;
-                x.MaxValue = 300d;
-                Assert.Equal(new[] { 9d, 11 }, yRange()); // lock off: y kept
+                var mid = (Convert.ToDouble(y.MinValue) + Convert.ToDouble(y.MaxValue)) / 2;
                 var appearance = host.Plot.ProfilePlotAppearance.YAxisAppearance.VisualRange;
                 appearance.RatioEnabled = true;
                 appearance.Ratio = 10;
-                x.MaxValue = 100d;
-                Assert.Equal(new[] { 5d, 15 }, yRange());
-                x.MinValue = 20d;
-                Assert.Equal(new[] { 6d, 14 }, yRange());
+                Wheel(host, 150, mid); // at the plot's middle level, so the y zoom keeps the midpoint
+                var span = Convert.ToDouble(x.MaxValue) - Convert.ToDouble(x.MinValue);
+                Assert.InRange(span, 100, 300); // zoomed in from 310
+                Assert.Equal(mid - span / 20, Convert.ToDouble(y.MinValue), 0.01);
+                Assert.Equal(mid + span / 20, Convert.ToDouble(y.MaxValue), 0.01);
             }
         }
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraCharts.Printing;
 
@@ -86,6 +87,7 @@ namespace DevExpress.XtraCharts
         private XYDiagram _diagram;
         private int _init;
         private object _hot;
+        private Point _pan;
         internal Dictionary<Axis2D, double[]> ExtentCache;
 
         public ChartControl()
@@ -248,8 +250,57 @@ namespace DevExpress.XtraCharts
             if (e.ClipRectangle != ClientRectangle) Invalidate();
         }
 
+        /// <summary>
+        /// Zooms by the factor around the values under point p (wheel over the plot area), or pans
+        /// by the move from point from to p (factor 1), the visual range of each axis whose zooming
+        /// or scrolling is on, kept within the whole range. The y axes change first, so a handler
+        /// of the x change sees their new ranges.
+        /// </summary>
+        private void Navigate(Point from, Point p, double factor)
+        {
+            if (_diagram == null) return;
+            bool zoom = factor != 1;
+            var axes = new List<Axis2D>();
+            if (zoom ? _diagram.EnableAxisYZooming : _diagram.EnableAxisYScrolling) axes.AddRange(_diagram.GetAllAxesY());
+            if (zoom ? _diagram.EnableAxisXZooming : _diagram.EnableAxisXScrolling) axes.Add(_diagram.AxisX);
+            double[][] values;
+            try
+            {
+                values = WithFrame(f => zoom && !f.Plot.Contains(p) ? null : axes.Select(a => new[] { f.Value(a, from), f.Value(a, p) }).ToArray());
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            for (int i = 0; values != null && i < axes.Count; i++)
+            {
+                Range r = axes[i].VisualRange, w = axes[i].WholeRange;
+                double v = values[i][1], s = (r.MaxValueInternal - r.MinValueInternal) * factor, w0 = w.MinValueInternal, w1 = w.MaxValueInternal;
+                if (factor > 1) s = Math.Min(s, w1 - w0);
+                // A range wider than the whole range (set by code) keeps covering it.
+                double lo = Math.Max(Math.Min(w0, w1 - s), Math.Min(Math.Max(w0, w1 - s), v + (r.MinValueInternal - v) * factor + values[i][0] - v));
+                r.SetMinMaxValues(lo, lo + s);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // Mono sends wheel events to the focused control only.
+            Focus();
+            _pan = e.Location;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            Navigate(e.Location, e.Location, e.Delta > 0 ? 0.8 : 1.25);
+        }
+
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && _diagram != null && _diagram.ScrollingOptions.UseMouse) Navigate(_pan, e.Location, 1);
+            _pan = e.Location;
             base.OnMouseMove(e);
             if (ObjectHotTracked == null) return;
             ChartHitInfo hit;

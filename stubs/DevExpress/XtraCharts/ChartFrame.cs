@@ -172,6 +172,14 @@ namespace DevExpress.XtraCharts
             return Clamp(Plot.Bottom - (value - r[0]) / (r[1] - r[0]) * Plot.Height);
         }
 
+        /// <summary>The value of an axis at a point of the chart, the plot area's mapping carried beyond it.</summary>
+        internal double Value(Axis2D axis, Point p)
+        {
+            double lo, hi;
+            Range(axis, out lo, out hi);
+            return lo + (axis.IsX ? (p.X - Plot.Left) / (double)Plot.Width : (Plot.Bottom - p.Y) / (double)Plot.Height) * (hi - lo);
+        }
+
         private static float Clamp(double v) { return (float)(double.IsNaN(v) ? -1e6 : Math.Max(-1e6, Math.Min(1e6, v))); }
 
         internal DiagramCoordinates ToDiagram(Point p)
