@@ -115,6 +115,24 @@ namespace ProfilePlot.Tests
             }
         }
 
+        // xdotool's command that clicks the middle of bounds, given in control's coordinates.
+        static string ClickAt(Control control, System.Drawing.Rectangle bounds)
+        {
+            var at = control.PointToScreen(new System.Drawing.Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
+            return "mousemove " + at.X + " " + at.Y + " click 1";
+        }
+
+        // Runs xdotool on the X display the tests run in, then lets the forms handle what it sent.
+        static void Xdotool(string args)
+        {
+            System.Diagnostics.Process.Start("xdotool", args).WaitForExit();
+            for (var i = 0; i < 30; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
+        }
+
         [Fact]
         public void AnimationStepsThroughTimeAndGoesToATime()
         {
@@ -144,12 +162,18 @@ namespace ProfilePlot.Tests
                 Assert.Equal(paused, time.Text);
                 // N1's level at the shown hour
                 Assert.Equal(new[] { 11.2, 11.6, 12.1, 12.4, 12.0, 11.5 }[int.Parse(paused.Substring(paused.Length - 11, 2))], Values(anim)[0]);
-                // from the first step, a time typed into the go-to box goes to the nearest step
+                // from the first step, a time typed into the go-to box goes to the nearest step; at
+                // the example's size the box is in the bar's overflow menu. The form is moved on
+                // screen, and the pointer back at the end: keys go to the window under it.
                 host.Plot.TimeStep = new DateTime(2026, 1, 1);
                 var box = (ToolStripTextBox)host.Tool("Go to time step");
-                box.Text = new DateTime(2026, 1, 1, 2, 40, 0).ToString(CultureInfo.CurrentCulture);
-                typeof(ToolStripControlHost).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-                Application.DoEvents();
+                host.Form.Location = new System.Drawing.Point(0, 0);
+                var pointer = Cursor.Position;
+                if (box.Placement == ToolStripItemPlacement.Overflow)
+                    Xdotool(ClickAt(box.Owner, box.Owner.OverflowButton.Bounds));
+                Xdotool(ClickAt(box.TextBox, box.TextBox.ClientRectangle) + " key End shift+Home");
+                Xdotool("type \"" + new DateTime(2026, 1, 1, 2, 40, 0).ToString(CultureInfo.CurrentCulture) + "\"");
+                Xdotool("key Return mousemove " + pointer.X + " " + pointer.Y);
                 Assert.EndsWith(" 03:00:00.00", time.Text);
                 Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(anim));
             }

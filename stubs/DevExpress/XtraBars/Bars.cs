@@ -195,15 +195,20 @@ namespace DevExpress.XtraBars
     /// <summary>
     /// An editor on the bar (a text box). With a RepositoryItemTimeEdit the text typed is read as a
     /// date and time (Enter or leaving the box) and EditValue becomes a DateTime. Every change of
-    /// EditValue, also by code, raises EditValueChanged.
+    /// EditValue, also by code, raises EditValueChanged. Mono lays a tool strip's text box out at
+    /// the width of its text (none when empty), so the box's minimum and maximum size hold
+    /// EditWidth. Mono's finalizer of a ToolStripTextBox disposes the text box on the finalizer
+    /// thread, which throws at exit; the tool strip disposes the box, so its finalizer is suppressed.
     /// </summary>
     public class BarEditItem : BarItem
     {
         private object _editValue;
 
-        public BarEditItem() : base(new ToolStripTextBox { AutoSize = false, Width = 100 })
+        public BarEditItem() : base(new ToolStripTextBox { AutoSize = false })
         {
             var box = (ToolStripTextBox)StripItem;
+            GC.SuppressFinalize(box);
+            EditWidth = 100;
             box.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) Commit();
@@ -216,7 +221,12 @@ namespace DevExpress.XtraBars
         public int EditWidth
         {
             get { return StripItem.Width; }
-            set { StripItem.Width = value; }
+            set
+            {
+                StripItem.Width = value;
+                var box = ((ToolStripTextBox)StripItem).TextBox;
+                box.MinimumSize = box.MaximumSize = new Size(value, 0);
+            }
         }
 
         public object EditValue
