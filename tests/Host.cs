@@ -102,6 +102,20 @@ namespace ProfilePlot.Tests
                 throw new Exception("driving " + typeof(T).Name + " failed", error);
         }
 
+        /// <summary>
+        /// Runs xdotool on the X display the tests run in, then lets the forms handle what it sent:
+        /// until done answers true (at most a second), else for 0.3 s.
+        /// </summary>
+        public static void Xdotool(string args, Func<bool> done = null)
+        {
+            System.Diagnostics.Process.Start("xdotool", args).WaitForExit();
+            for (var i = 0; done == null ? i < 30 : i < 100 && !done(); i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
+        }
+
         public static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.res1d");
 
         /// <summary>Drives the add result dialog opened by open: picks file, item (0 water level, 1 discharge, -1 none), plot type (file "" keeps the preselected file), title and group; then Add.</summary>

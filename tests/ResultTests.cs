@@ -140,17 +140,6 @@ namespace ProfilePlot.Tests
             return "mousemove " + at.X + " " + at.Y + " click 1";
         }
 
-        // Runs xdotool on the X display the tests run in, then lets the forms handle what it sent.
-        static void Xdotool(string args)
-        {
-            System.Diagnostics.Process.Start("xdotool", args).WaitForExit();
-            for (var i = 0; i < 30; i++)
-            {
-                System.Threading.Thread.Sleep(10);
-                Application.DoEvents();
-            }
-        }
-
         [Fact]
         public void AnimationStepsThroughTimeAndGoesToATime()
         {
@@ -188,10 +177,10 @@ namespace ProfilePlot.Tests
                 host.Form.Location = new System.Drawing.Point(0, 0);
                 var pointer = Cursor.Position;
                 if (box.Placement == ToolStripItemPlacement.Overflow)
-                    Xdotool(ClickAt(box.Owner, box.Owner.OverflowButton.Bounds));
-                Xdotool(ClickAt(box.TextBox, box.TextBox.ClientRectangle) + " key End shift+Home");
-                Xdotool("type \"" + new DateTime(2026, 1, 1, 2, 40, 0).ToString(CultureInfo.CurrentCulture) + "\"");
-                Xdotool("key Return mousemove " + pointer.X + " " + pointer.Y);
+                    Host.Xdotool(ClickAt(box.Owner, box.Owner.OverflowButton.Bounds));
+                Host.Xdotool(ClickAt(box.TextBox, box.TextBox.ClientRectangle) + " key End shift+Home");
+                Host.Xdotool("type \"" + new DateTime(2026, 1, 1, 2, 40, 0).ToString(CultureInfo.CurrentCulture) + "\"");
+                Host.Xdotool("key Return mousemove " + pointer.X + " " + pointer.Y);
                 Assert.EndsWith(" 03:00:00.00", time.Text);
                 Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(anim));
             }

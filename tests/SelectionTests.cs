@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -34,12 +33,7 @@ namespace ProfilePlot.Tests
         private static void Ctrl(Host host, bool down)
         {
             host.Form.Activate();
-            Process.Start("xdotool", (down ? "keydown" : "keyup") + " ctrl").WaitForExit();
-            for (var i = 0; i < 100 && (Control.ModifierKeys == Keys.Control) != down; i++)
-            {
-                Thread.Sleep(10);
-                Application.DoEvents();
-            }
+            Host.Xdotool((down ? "keydown" : "keyup") + " ctrl", () => (Control.ModifierKeys == Keys.Control) == down);
             Assert.Equal(down, Control.ModifierKeys == Keys.Control);
         }
 
@@ -50,12 +44,7 @@ namespace ProfilePlot.Tests
             var p = host.Chart.PointToScreen(host.Diagram.DiagramToPoint(x, y).Point);
             var max = host.Diagram.AxisX.VisualRange.MaxValue;
             host.Form.Activate();
-            Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 click 4", p.X, p.Y)).WaitForExit();
-            for (var i = 0; i < 100 && max.Equals(host.Diagram.AxisX.VisualRange.MaxValue); i++)
-            {
-                Thread.Sleep(10);
-                Application.DoEvents();
-            }
+            Host.Xdotool(string.Format("mousemove {0} {1} click 1 click 4", p.X, p.Y), () => !max.Equals(host.Diagram.AxisX.VisualRange.MaxValue));
         }
 
         private static string[] Ids(IEnumerable<KeyValuePair<Tables, IEnumerable<string>>> selection, Tables table)
