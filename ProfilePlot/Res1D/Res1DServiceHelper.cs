@@ -43,10 +43,11 @@ namespace LANNOLOR.Chart.ProfilePlot.Res1D
                     }
                 }
                 string netName = netType.ToString();
-                var items = new HashSet<string>(result.GetTsItemSet().Where(s => s.NetType == netType).Select(s => s.Q.Id));
+                var sets = result.GetTsItemSet().Where(s => s.NetType == netType).ToList();
+                var items = new HashSet<string>(sets.Select(s => s.Q.Id));
 
                 var rows = new List<DataRow>();
-                foreach (var set in result.GetTsItemSet().Where(s => s.NetType == netType))
+                foreach (var set in sets)
                 {
                     foreach (var element in result.GetValues(set))
                     {
