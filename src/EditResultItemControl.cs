@@ -69,9 +69,10 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                     Presenter.ResultItems.CurrentResultPlotType = Res1DPlotType.TimeMinimum;
                 else if (radioButtonSingleTimeStep.Checked)
                     Presenter.ResultItems.CurrentResultPlotType = Res1DPlotType.SingleTimeStep;
-                // With the data type cleared, SetDefaultName returns early until the user picks an
-                // item, so a new presenter never gets a title from the old item.
-                Presenter.ResultItems.CurrentResultDataType = null;
+                // The item, and with it the data type, is cleared, also when the preselected file
+                // chose its first item, so SetDefaultName returns early until the user picks an
+                // item and a new presenter never gets a title from the old item.
+                lookUpEditItem.EditValue = null;
             }
         }
 
@@ -180,7 +181,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
                 if (filteredDataTypes.Any())
                 {
-                    lookUpEditItem.EditValue = filteredDataTypes.ToList().ElementAt(0);
+                    lookUpEditItem.EditValue = filteredDataTypes.ToList().ElementAt(0).Key;
                     lookUpEditItem.ItemIndex = 0;
                 }
                 // Does nothing until a data type has been chosen.

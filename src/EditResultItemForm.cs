@@ -33,6 +33,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             get { return editItemControl1.Presenter; }
             set
             {
+                // The handler leaves the presenter assigned before, which may outlive this form.
+                if (editItemControl1.Presenter != null && editItemControl1.Presenter.ResultItems != null)
+                    editItemControl1.Presenter.ResultItems.PropertyChanged -= ResultItems_PropertyChanged;
                 editItemControl1.Presenter = value;
                 // The handler is attached only when ResultItems is non-null at assignment, so
                 // later ResultItems instances are not observed.
@@ -46,6 +49,14 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         private void ResultItems_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             simpleButtonAdd.Enabled = Presenter.ResultItems.CurrentResultDataType != null;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // The presenter outlives the dialog, so the closed form stops listening to it.
+            if (Presenter != null && Presenter.ResultItems != null)
+                Presenter.ResultItems.PropertyChanged -= ResultItems_PropertyChanged;
+            base.OnFormClosed(e);
         }
         #endregion
 

@@ -64,12 +64,18 @@ namespace ProfilePlot.Tests
                 File.WriteAllText(depth, "# result stand-in v1\nTIMES 2026-01-01T00:00:00 2026-01-01T01:00:00\nITEM Depth Node \"Depth\"\nN1 1 3\nN2 2 4\nN3 3 5\nN4 4 6\nN5 5 7\n");
                 host.Plot.ResultFiles.Add(ProfilePlotHelper.GetTsFileProperties(depth));
                 Host.AddResult(() => host.Click("Add result item"), 0, "Average", "Depth", file: depth);
+                Host.AddResult(() => host.Click("Add result item"), 0, "Animation", "Depth now", file: depth);
                 // the sample's animated water level is read again on Reverse
                 Host.AddResult(() => host.Click("Add result item"), 0, "Animation", "Level");
                 host.Click("Reverse");
-                File.Delete(depth);
                 Assert.Equal(new[] { 6d, 5, 4, 3, 2 }, Values(host.Series("Depth")));
                 Assert.Equal(new[] { 9.4, 9.9, 10.3, 10.8, 11.2 }, Values(host.Series("Level")));
+                // at a step the depth file does not have, its animated series shows gaps
+                host.Plot.TimeStep = new DateTime(2026, 1, 1, 3, 0, 0);
+                host.Click("Reverse");
+                File.Delete(depth);
+                Assert.Equal(new[] { 12.4, 12.0, 11.5, 11.1, 10.6 }, Values(host.Series("Level")));
+                Assert.All(host.Series("Depth now").Points.Cast<SeriesPoint>(), p => Assert.True(p.IsEmpty));
             }
         }
 
@@ -79,20 +85,24 @@ namespace ProfilePlot.Tests
             using (var host = new Host())
             {
                 var states = new List<bool>();
+                var titles = new List<string>();
                 Action<EditResultItemForm> drive = form =>
                 {
                     var add = Host.Find<SimpleButton>(form, "simpleButtonAdd");
                     states.Add(add.Enabled);
                     Host.PickResult(form, Host.Sample, -1);
                     states.Add(add.Enabled);
+                    titles.Add(Host.Find<TextEdit>(form, "textEditTitle").Text);
                     Host.PickResult(form, Host.Sample, 0);
                     states.Add(add.Enabled);
                     add.PerformClick();
                 };
+                // picking a file chooses its first item and proposes a title
                 Host.Drive(() => host.Click("Add result item"), drive);
-                // a second dialog starts without an item again
+                Assert.Equal("sample - Water level - Average", titles[0]);
+                // a second dialog, with that file preselected, starts without an item again
                 Host.Drive(() => host.Click("Add result item"), drive);
-                Assert.Equal(new[] { false, false, true, false, false, true }, states);
+                Assert.Equal(new[] { false, true, true, false, false, true }, states);
             }
         }
 
