@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -71,7 +73,24 @@ namespace ProfilePlot.Tests
                     Assert.False(host.Series("Critical level c1").Visible);
                     Get<CheckEdit>(f, "checkEditShowLegend").Checked = false;
                     Get<NumericUpDown>(f, "numericUpDownAxisWidth").Value = 3;
-                    Get<TextEdit>(Get<AxisControl>(f, "axisControl2"), "textEditTitle").Text = "Level";
+                    var yAxis = Get<AxisControl>(f, "axisControl2");
+                    Get<TextEdit>(yAxis, "textEditTitle").Text = "Level";
+                    // a negative bound typed in the culture the numbers are read in; an emptied
+                    // scale distance keeps the last one
+                    Get<CheckEdit>(yAxis, "checkEditZoomAuto").Checked = false;
+                    Get<CheckEdit>(yAxis, "checkEditPanOutsideRange").Checked = false;
+                    Get<CheckEdit>(yAxis, "checkEditAutoScale").Checked = false;
+                    var culture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    try
+                    {
+                        Host.Find<TextBox>(Get<TextEdit>(yAxis, "textEditVisualRangeMin")).Text = "-2,5";
+                        Host.Find<TextBox>(Get<TextEdit>(yAxis, "textEditScaleDistance")).Text = "";
+                    }
+                    finally
+                    {
+                        Thread.CurrentThread.CurrentCulture = culture;
+                    }
                     var xAxes = View(f, "gridControlXAxisDataCommon");
                     for (int r = 0; r < xAxes.RowCount; r++)
                         if ((string)xAxes.GetRowCellValue(r, "Name") == "Edge Id")
@@ -83,6 +102,7 @@ namespace ProfilePlot.Tests
                 Assert.Equal(DevExpress.Utils.DefaultBoolean.False, host.Chart.Legend.Visibility);
                 Assert.Equal(3, host.Diagram.AxisX.Thickness);
                 Assert.Equal("Level [m]", host.Diagram.AxisY.Title.Text);
+                Assert.Equal(-2.5, Convert.ToDouble(host.Diagram.AxisY.WholeRange.MinValue));
                 Assert.Equal(DevExpress.Utils.DefaultBoolean.False, edgeAxis.Visibility);
                 Assert.Equal(Color.Red.ToArgb(), ground.Color.ToArgb());
             }

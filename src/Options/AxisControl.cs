@@ -147,12 +147,10 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 			textEditVisualRangeMin.Enabled = !_axisAppearance.VisualRange.Auto;
 			textEditVisualRangeMax.Enabled = !_axisAppearance.VisualRange.Auto;
 		    checkEditPanOutsideRange.Checked = _axisAppearance.VisualRange.PanOutsideRange;
-			// An empty min or max is stored as NaN, so NaN is skipped here and the box keeps
-			// whatever text it already had instead of showing "NaN".
-			if (!double.IsNaN(_axisAppearance.VisualRange.Min))
-				textEditVisualRangeMin.Text = _axisAppearance.VisualRange.Min.ToString(CultureInfo.CurrentCulture);
-			if (!double.IsNaN(_axisAppearance.VisualRange.Max))
-				textEditVisualRangeMax.Text = _axisAppearance.VisualRange.Max.ToString(CultureInfo.CurrentCulture);
+			// An empty min or max is stored as NaN, so NaN is shown as an empty box instead of
+			// "NaN".
+			textEditVisualRangeMin.Text = double.IsNaN(_axisAppearance.VisualRange.Min) ? string.Empty : _axisAppearance.VisualRange.Min.ToString(CultureInfo.CurrentCulture);
+			textEditVisualRangeMax.Text = double.IsNaN(_axisAppearance.VisualRange.Max) ? string.Empty : _axisAppearance.VisualRange.Max.ToString(CultureInfo.CurrentCulture);
 
             checkEditRatio.Checked = _axisAppearance.VisualRange.RatioEnabled;
             // The ratio check box follows RatioEditable alone. The ratio value needs both
@@ -225,7 +223,10 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 
 		private void TextEditScaleDistance_EditValueChanged(object sender, EventArgs e)
 		{
-			_axisAppearance.SpaceDistance = Convert.ToDouble(((DevExpress.XtraEditors.TextEdit)sender).Text);
+			// Text that is no number yet, such as an emptied box, keeps the last distance.
+			double distance;
+			if (Double.TryParse(((DevExpress.XtraEditors.TextEdit)sender).Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out distance))
+				_axisAppearance.SpaceDistance = distance;
 		}
 
 		private void CheckEditLabelVisible_CheckedChanged(object sender, EventArgs e)
@@ -233,10 +234,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 			bool visible = ((DevExpress.XtraEditors.CheckEdit)sender).Checked;
 			_axisAppearance.Label.Visible = visible;
 			comboBoxEditLabelType.Enabled = visible;
-			// This enables the digits box even when the current format is Date. The rule in
-			// UpdateControls and ComboBoxEditLabelType_SelectedValueChanged disables it in that
-			// case.
-			numericUpDownLabelDigits.Enabled = visible;
+			// The same rule as in UpdateControls and ComboBoxEditLabelType_SelectedValueChanged.
+			numericUpDownLabelDigits.Enabled = visible && _axisAppearance.NumericFormat != NumericFormat.Date;
 		}
 
 		private void ComboBoxEditLabelType_SelectedValueChanged(object sender, EventArgs e)
@@ -291,16 +290,16 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 		}
 
 		/// <summary>
-		/// Rejects any non-empty text that does not parse as a number in the current UI culture, so
-		/// the Convert in EditValueChanged only sees empty or numeric text. With only
-		/// AllowDecimalPoint, a leading sign or a group separator is rejected; for example "-5" or
+		/// Rejects any non-empty text that does not parse as a number in the current culture, the
+		/// one the Convert in EditValueChanged uses, so that Convert only sees empty or numeric
+		/// text. A leading sign is allowed, a group separator is not; for example "-5" passes and
 		/// "1,000.5" in an en-US culture fails.
 		/// </summary>
 		private void TextEditVisualRangeMin_EditValueChanging(object sender, ChangingEventArgs e)
 		{
 			double result;
 			string text = e.NewValue.ToString();
-			if (!String.IsNullOrEmpty(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint, CultureInfo.CurrentUICulture, out result))
+			if (!String.IsNullOrEmpty(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
 				e.Cancel = true;
 		}
 
@@ -308,7 +307,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 		{
 			double result;
 			string text = e.NewValue.ToString();
-			if (!String.IsNullOrEmpty(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint, CultureInfo.CurrentUICulture, out result))
+			if (!String.IsNullOrEmpty(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
 				e.Cancel = true;
 		}
 

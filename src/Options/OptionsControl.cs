@@ -623,6 +623,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
             {
                 _options.SaveToFile(saveFileDialog.FileName);
             }
+            saveFileDialog.Dispose();
         }
 
         private void SimpleButtonLoad_Click(object sender, EventArgs e)
@@ -653,6 +654,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
                 _options.SetData(userOptions);
                 UpdateControls();
             }
+            openFileDialog.Dispose();
         }
 
         #region Graphical styles
