@@ -435,6 +435,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 					series.View = lineSeriesView;
 					break;
 				case PlotType.OpenHighLowClose:
+				case PlotType.BarRange:
+					// A range bar is drawn like the stock bars, from the first to the second value
+					// column, which the value members below pass in the same way.
 					StockSeriesView stockSeriesView = new StockSeriesView { Color = plotSeries.LineColor, AxisX = Diagram.AxisX };
 					stockSeriesView.ReductionOptions.Color = plotSeries.LineColor;
 					stockSeriesView.LevelLineLength = 0;
@@ -448,8 +451,6 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 					series.View = areaSeriesView;
 					break;
 				default:
-					// PlotType.BarRange has no case here, so it ends in this exception even though
-					// the value-member code below allows for it.
 					throw new Exception("unsupported plot type");
 			}
 			#endregion
@@ -462,8 +463,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 			series.ShowInLegend = plotSeries.IsShowInLegend;
 			series.CrosshairEnabled = plotSeries.IsCrosshair ? DefaultBoolean.True : DefaultBoolean.False;
 			bool modeMatch = false;
-			// A series added while hidden gets no scale types or value members, so it stays
-			// invisible and draws no data.
+			// A series added while hidden is not shown, but gets its scale types and value members
+			// too, so it draws its data once it is shown.
 			if (plotSeries.Visible)
 			{
 				foreach (object plotMode in Enum.GetValues(typeof(PlotMode)))
@@ -474,18 +475,18 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 						break;
 					}
 				}
-				series.Visible = modeMatch;
-
-				series.ArgumentScaleType = ScaleType.Numerical;
-				series.ValueScaleType = ScaleType.Numerical;
-				// Stock and range views read four value members; the two columns are passed twice
-				// so index 0 and 1 feed one role each and 2 and 3 repeat them, e.g. columns
-				// "Min","Max" become Min,Max,Min,Max.
-				if (plotSeries.PlotType == PlotType.OpenHighLowClose || plotSeries.PlotType == PlotType.BarRange)
-					series.ValueDataMembers.AddRange(new[] { plotSeries.ColumnNames[0], plotSeries.ColumnNames[1], plotSeries.ColumnNames[0], plotSeries.ColumnNames[1] }); // 2 value columns are added twice
-				else
-					series.ValueDataMembers.AddRange(new[] { plotSeries.ColumnName });
 			}
+			series.Visible = modeMatch;
+
+			series.ArgumentScaleType = ScaleType.Numerical;
+			series.ValueScaleType = ScaleType.Numerical;
+			// Stock and range views read four value members; the two columns are passed twice
+			// so index 0 and 1 feed one role each and 2 and 3 repeat them, e.g. columns
+			// "Min","Max" become Min,Max,Min,Max.
+			if (plotSeries.PlotType == PlotType.OpenHighLowClose || plotSeries.PlotType == PlotType.BarRange)
+				series.ValueDataMembers.AddRange(new[] { plotSeries.ColumnNames[0], plotSeries.ColumnNames[1], plotSeries.ColumnNames[0], plotSeries.ColumnNames[1] }); // 2 value columns are added twice
+			else
+				series.ValueDataMembers.AddRange(new[] { plotSeries.ColumnName });
 
 			// The series is added to the chart only after its view, data source and members are
 			// set.

@@ -430,12 +430,15 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 {
                     _plotPresenter.ProfilePlotDataSource.NetworkData.WriteXml(sfDialog.FileName, XmlWriteMode.WriteSchema);
                 }
+                sfDialog.Dispose();
                 return;
             }
             // Stretch mode makes the chart fill the landscape page in the preview.
             Chart.OptionsPrint.SizeMode = PrintSizeMode.Stretch;
             var pcl = new PrintableComponentLink(new PrintingSystem()) {Component = Chart, Landscape = true};
             pcl.ShowPreviewDialog();
+            pcl.PrintingSystem.Dispose();
+            pcl.Dispose();
         }
 
         private void Options_ItemClick(object sender, ItemClickEventArgs e)
@@ -508,6 +511,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             {
                 UpdateAllAppearances(true);
             }
+            optionsDialog.Dispose();
         }
 
         private void OptionsDialog_OptionsChanged(object sender, EventArgs e)

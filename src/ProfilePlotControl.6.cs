@@ -55,7 +55,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
                         // Each key becomes one point. Average, Min and Max combine all time steps,
                         // while Any takes the value at the current time step. A key with no values
-                        // still gets a point with no value, so the line shows a gap there.
+                        // (for Any, none at the current step) still gets a point with no value, so
+                        // the line shows a gap there.
                         switch (plotSeries.ResultType)
                         {
                             case ResultType.Average:
@@ -70,7 +71,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                                 point = timeSeries.Value.Any() ? new SeriesPoint(timeSeries.Key, timeSeries.Value.Max()) : new SeriesPoint(timeSeries.Key);
                                 break;
                             case ResultType.Any:
-                                point = timeSeries.Value.Any() ? new SeriesPoint(timeSeries.Key, timeSeries.Value[_timeStep]) : new SeriesPoint(timeSeries.Key);
+                                point = timeSeries.Value.Count > _timeStep ? new SeriesPoint(timeSeries.Key, timeSeries.Value[_timeStep]) : new SeriesPoint(timeSeries.Key);
                                 break;
                             default:
                                 // An unknown result type adds no point for that key.
@@ -201,8 +202,10 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
             if (!_selectionRectangle.IsEmpty)
             {
-                g.FillRectangle(new SolidBrush(_selectionRectColor),_selectionRectangle);
-                g.DrawRectangle(new Pen(_selectionColor,3), _selectionRectangle);
+                using (var brush = new SolidBrush(_selectionRectColor))
+                    g.FillRectangle(brush, _selectionRectangle);
+                using (var pen = new Pen(_selectionColor, 3))
+                    g.DrawRectangle(pen, _selectionRectangle);
             }
         }
 
@@ -271,8 +274,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
         private void UpdateSelection()
         {
-            // With no constant lines present, this returns before the strips are rebuilt.
-            if (!Diagram.AxisX.ConstantLines.Any())
+            // Without a data source there are no tables to draw the selection from.
+            if (this.ProfilePlotDataSource == null)
                 return;
 
             // Only lines tagged "Selection" are removed, so other constant lines on the X axis
@@ -332,7 +335,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 }
 
                 if (string.IsNullOrEmpty(startTableName))
-                    return;
+                    continue;
 
                 DataTable startTable = this.ProfilePlotDataSource.NetworkData.Tables[startTableName];
 

@@ -225,7 +225,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 			TimeStep = _plotPresenter.ProfilePlotDataSource.GetTimeStep(_timeStep);
 
 			// check neighbouring times - see if we're closer to the next time
-			if (_timeStep > 0 && _timeStep < (dateTimes.Count - 2))
+			if (_timeStep < (dateTimes.Count - 1))
 			{
 				var nextTime = _plotPresenter.ProfilePlotDataSource.GetTimeStep(_timeStep + 1);
 				if (Math.Abs((selected - TimeStep).TotalMilliseconds) > Math.Abs((selected - nextTime).TotalMilliseconds))
@@ -510,9 +510,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 				}
 				else
 				{
-					// With panning outside the range allowed, the X axis range goes back to
-					// automatic, not the Y axis being configured.
-					Diagram.AxisX.WholeRange.Auto = true;
+					// With panning outside the range allowed, the range of the Y axis being
+					// configured goes back to automatic.
+					axis.WholeRange.Auto = true;
 				}
 			}
 		}

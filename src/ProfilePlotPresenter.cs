@@ -410,7 +410,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                                        Mode = PlotMode.Profile,
                                        TableName = "BaseNodes3",
                                        Name = Resources.TitleCriticalLevel,
-                                       ColumnNames = new List<string> {""},
+                                       ColumnNames = new List<string> {"CriticalLevel"},
                                        PlotType = PlotType.Line,
                                        IsExtraXAxis = false,
                                        IsCrosshair = true

@@ -1,5 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraCharts;
+using LANNOLOR.Chart.ProfilePlot;
+using LANNOLOR.Chart.ProfilePlot.Interface;
+using LANNOLOR.Chart.ProfilePlot.UI;
+using ProfilePlotExample;
 using Xunit;
 
 namespace ProfilePlot.Tests
@@ -16,6 +23,7 @@ namespace ProfilePlot.Tests
                 Assert.Equal(12d, ground.Points[0].Values[0]);
                 Assert.Equal(6.1, host.Series("Bottom level").Points[3].Values[0]);
                 Assert.Equal(11.5, host.Series("Critical level c1").Points[0].Values[0]);
+                Assert.Equal(11.5, host.Series("Critical level").Points[0].Values[0]);
                 // node level bars span bottom to ground
                 Assert.Equal(new[] { 8d, 12 }, host.Series("Node level").Points[0].Values.Take(2));
                 // a vertical line with the node's label at each node
@@ -30,6 +38,33 @@ namespace ProfilePlot.Tests
                 Assert.Contains("Weir", annotations);
                 // the x-axis caption box names the visible label axes
                 Assert.Contains("Node", host.Chart.Annotations.OfType<TextAnnotation>().Single(a => a.Name == "XAxisText").Text);
+            }
+        }
+
+        [Fact]
+        public void HostSeriesAddedHiddenOrAsRangeBarsArePlotted()
+        {
+            using (var form = new Form())
+            {
+                var plot = new ProfilePlotControl { Dock = DockStyle.Fill };
+                form.Controls.Add(plot);
+                form.Show();
+                plot.Series.Add(new NodeSeries { Name = "Span", TableName = "BaseNodes", ColumnNames = new List<string> { "BottomLevel", "GroundLevel" }, PlotType = PlotType.BarRange });
+                plot.Series.Single(s => s.Name == "Ground level").Visible = false;
+                var data = new ProfilePlotDataSource();
+                MainForm.FillTables(data, false);
+                plot.ProfilePlotDataSource = data;
+                var chart = Host.Find<ChartControl>(plot);
+                Func<string, Series> series = name => chart.Series.Cast<Series>().Single(s => s.Name == name);
+                Assert.Equal(new[] { 8d, 12 }, series("Span").Points[0].Values.Take(2));
+                Assert.False(series("Ground level").Visible);
+                // shown from the table of contents, the series hidden when added draws its data
+                var tree = Host.Find<TreeView>(Host.Find<LANNOLOR.Chart.TOC.TableOfContent>(plot), "treeView");
+                var node = HostTests.Nodes(tree.Nodes).First(n => n.Text == "Ground level");
+                node.Checked = false;
+                node.Checked = true;
+                Assert.True(series("Ground level").Visible);
+                Assert.Equal(12d, series("Ground level").Points[0].Values[0]);
             }
         }
     }

@@ -118,6 +118,16 @@ namespace ProfilePlot.Tests
                 host.Plot.Selection = null;
                 Assert.Equal(new[] { 0d }, Lines(host));
                 Assert.Empty(host.Diagram.AxisX.Strips);
+                // with the node lines turned off in the options, a link selection is still drawn
+                Host.Drive<LANNOLOR.Chart.ProfilePlot.UI.Options.FormOptions>(() => host.Click("Options"), f =>
+                {
+                    Host.Find<DevExpress.XtraEditors.CheckEdit>(f, "checkEditShowNodeAxis").Checked = false;
+                    Host.Find<DevExpress.XtraEditors.CheckEdit>(f, "checkEditShowNodeLabel").Checked = false;
+                    Host.Find<Button>(f, "simpleButtonOK").PerformClick();
+                });
+                Assert.Empty(host.Diagram.AxisX.ConstantLines);
+                host.Plot.Selection = new List<KeyValuePair<Tables, IEnumerable<string>>> { new KeyValuePair<Tables, IEnumerable<string>>(Tables.Links, new[] { "L4" }) };
+                Assert.Single(host.Diagram.AxisX.Strips);
             }
         }
 
