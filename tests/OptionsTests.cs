@@ -84,7 +84,9 @@ namespace ProfilePlot.Tests
                     Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                     try
                     {
-                        Host.Find<TextBox>(Get<TextEdit>(yAxis, "textEditVisualRangeMin")).Text = "-2,5";
+                        var min = Host.Find<TextBox>(Get<TextEdit>(yAxis, "textEditVisualRangeMin"));
+                        min.Text = "-";
+                        min.Text += "2,5";
                         Host.Find<TextBox>(Get<TextEdit>(yAxis, "textEditScaleDistance")).Text = "";
                     }
                     finally

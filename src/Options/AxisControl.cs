@@ -278,28 +278,28 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 	    private void TextEditVisualRangeMin_EditValueChanged(object sender, EventArgs e)
 		{
 			var value = ((DevExpress.XtraEditors.TextEdit)sender).Text;
-			// An empty box means "no bound" and is stored as NaN; any other text has already
-			// passed the EditValueChanging check.
-			_axisAppearance.VisualRange.Min = String.IsNullOrEmpty(value) ? Double.NaN : Convert.ToDouble(value);
+			// An empty box, or a minus sign typed first, means "no bound" and is stored as NaN; any
+			// other text has already passed the EditValueChanging check.
+			_axisAppearance.VisualRange.Min = String.IsNullOrEmpty(value) || value == CultureInfo.CurrentCulture.NumberFormat.NegativeSign ? Double.NaN : Convert.ToDouble(value);
 		}
 
 		private void TextEditVisualRangeMax_EditValueChanged(object sender, EventArgs e)
 		{
 			var value = ((DevExpress.XtraEditors.TextEdit)sender).Text;
-			_axisAppearance.VisualRange.Max = String.IsNullOrEmpty(value) ? Double.NaN : Convert.ToDouble(value);
+			_axisAppearance.VisualRange.Max = String.IsNullOrEmpty(value) || value == CultureInfo.CurrentCulture.NumberFormat.NegativeSign ? Double.NaN : Convert.ToDouble(value);
 		}
 
 		/// <summary>
 		/// Rejects any non-empty text that does not parse as a number in the current culture, the
 		/// one the Convert in EditValueChanged uses, so that Convert only sees empty or numeric
-		/// text. A leading sign is allowed, a group separator is not; for example "-5" passes and
-		/// "1,000.5" in an en-US culture fails.
+		/// text, or the minus sign that starts a negative number. A leading sign is allowed, a
+		/// group separator is not; for example "-5" passes and "1,000.5" in an en-US culture fails.
 		/// </summary>
 		private void TextEditVisualRangeMin_EditValueChanging(object sender, ChangingEventArgs e)
 		{
 			double result;
 			string text = e.NewValue.ToString();
-			if (!String.IsNullOrEmpty(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
+			if (!String.IsNullOrEmpty(text) && text != CultureInfo.CurrentCulture.NumberFormat.NegativeSign && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
 				e.Cancel = true;
 		}
 
@@ -307,7 +307,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 		{
 			double result;
 			string text = e.NewValue.ToString();
-			if (!String.IsNullOrEmpty(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
+			if (!String.IsNullOrEmpty(text) && text != CultureInfo.CurrentCulture.NumberFormat.NegativeSign && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
 				e.Cancel = true;
 		}
 
