@@ -463,8 +463,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 			series.ShowInLegend = plotSeries.IsShowInLegend;
 			series.CrosshairEnabled = plotSeries.IsCrosshair ? DefaultBoolean.True : DefaultBoolean.False;
 			bool modeMatch = false;
-			// A series added while hidden is not shown, but gets its scale types and value members
-			// too, so it draws its data once it is shown.
+			// A series added while hidden is not shown (unless it carries annotations, as in
+			// UpdateSeriesAppearance), but gets its scale types and value members too, so it draws
+			// its data once it is shown.
 			if (plotSeries.Visible)
 			{
 				foreach (object plotMode in Enum.GetValues(typeof(PlotMode)))
@@ -476,7 +477,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 					}
 				}
 			}
-			series.Visible = modeMatch;
+			series.Visible = modeMatch || plotSeries.AllowContainAnnotations;
 
 			series.ArgumentScaleType = ScaleType.Numerical;
 			series.ValueScaleType = ScaleType.Numerical;

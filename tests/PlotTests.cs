@@ -58,6 +58,12 @@ namespace ProfilePlot.Tests
                 Func<string, Series> series = name => chart.Series.Cast<Series>().Single(s => s.Name == name);
                 Assert.Equal(new[] { 8d, 12 }, series("Span").Points[0].Values.Take(2));
                 Assert.False(series("Ground level").Visible);
+                // the hidden series that carry the edge type labels stay shown, so a new plot draws them
+                plot.OnNewPlot += (s, e) => MainForm.FillTables(data, false);
+                plot.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == "New plot").PerformClick();
+                var pipes = chart.AnnotationRepository.OfType<TextAnnotation>().Where(a => a.Text == "Pipe").ToList();
+                Assert.Equal(3, pipes.Count);
+                Assert.All(pipes, a => Assert.True(((SeriesPointAnchorPoint)a.AnchorPoint).SeriesPoint.Series.Visible));
                 // shown from the table of contents, the series hidden when added draws its data
                 var tree = Host.Find<TreeView>(Host.Find<LANNOLOR.Chart.TOC.TableOfContent>(plot), "treeView");
                 var node = HostTests.Nodes(tree.Nodes).First(n => n.Text == "Ground level");
