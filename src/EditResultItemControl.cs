@@ -179,6 +179,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 (i => i.Value && (i.Key.NetType == NetElementType.Node || i.Key.NetType == NetElementType.BranchUpstreamEnd
                                   || i.Key.NetType == NetElementType.BranchDownstreamEnd || i.Key.NetType == NetElementType.NetBranch || i.Key.NetType == NetElementType.CatchmentNode || i.Key.NetType == NetElementType.CatchmentNodeCyclic || i.Key.NetType == NetElementType.CatchmentOutFlow)).ToList();
 
+                // The list is the new file's before ItemIndex picks from it, also when the item
+                // list of another file was opened before.
+                lookUpEditItem.Properties.DataSource = filteredDataTypes;
                 if (filteredDataTypes.Any())
                 {
                     lookUpEditItem.EditValue = filteredDataTypes.ToList().ElementAt(0).Key;

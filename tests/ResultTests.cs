@@ -63,7 +63,18 @@ namespace ProfilePlot.Tests
                 var depth = Path.Combine(Path.GetTempPath(), "depth.res1d");
                 File.WriteAllText(depth, "# result stand-in v1\nTIMES 2026-01-01T00:00:00 2026-01-01T01:00:00\nITEM Depth Node \"Depth\"\nN1 1 3\nN2 2 4\nN3 3 5\nN4 4 6\nN5 5 7\n");
                 host.Plot.ResultFiles.Add(ProfilePlotHelper.GetTsFileProperties(depth));
-                Host.AddResult(() => host.Click("Add result item"), 0, "Average", "Depth", file: depth);
+                // another file picked after the first one's item list was opened offers its own first item
+                string title = null;
+                Host.Drive<EditResultItemForm>(() => host.Click("Add result item"), form =>
+                {
+                    Host.PickResult(form, Host.Sample, 0);
+                    var files = Host.Find<ComboBox>(Host.Find<ComboBoxEdit>(form, "comboBoxEditFiles"));
+                    files.SelectedIndex = files.Items.IndexOf(depth);
+                    title = Host.Find<TextEdit>(form, "textEditTitle").Text;
+                    Host.Find<TextEdit>(form, "textEditTitle").EditValue = "Depth";
+                    Host.Find<SimpleButton>(form, "simpleButtonAdd").PerformClick();
+                });
+                Assert.Equal("depth - Depth - Average", title);
                 Host.AddResult(() => host.Click("Add result item"), 0, "Animation", "Depth now", file: depth);
                 // the sample's animated water level is read again on Reverse
                 Host.AddResult(() => host.Click("Add result item"), 0, "Animation", "Level");
