@@ -184,7 +184,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 lookUpEditItem.Properties.DataSource = filteredDataTypes;
                 if (filteredDataTypes.Any())
                 {
-                    lookUpEditItem.EditValue = filteredDataTypes.ToList().ElementAt(0).Key;
+                    lookUpEditItem.EditValue = filteredDataTypes.ElementAt(0).Key;
                     lookUpEditItem.ItemIndex = 0;
                 }
                 // Does nothing until a data type has been chosen.

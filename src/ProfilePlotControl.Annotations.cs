@@ -237,7 +237,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 return;
             }
 
-            var series = list.ElementAt(0) as Series;
+            var series = list.ElementAt(0);
             if (series == null)
             {
                 return;

@@ -344,8 +344,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             list.Reverse();
             foreach (var style in list)
             {
-                ISeriesAppearance style1 = style;
-                foreach (var seriesAppearance in _plotPresenter.ProfilePlotAppearance.SeriesAppearances.Where(s => s.GroupName == style1.GroupName))
+                foreach (var seriesAppearance in _plotPresenter.ProfilePlotAppearance.SeriesAppearances.Where(s => s.GroupName == style.GroupName))
                 {
                     var series = seriesAppearance as IPlotSeries;
                     if (series == null) continue;
@@ -356,7 +355,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                         // Series with no chart counterpart, or whose chart series was removed, are
                         // skipped instead of making Swap fail.
                         if (_dictionarySeries.ContainsKey(series) && Chart.Series.Contains(_dictionarySeries[series]))
-                            Chart.Series.Swap(_dictionarySeries[series], (DevExpress.XtraCharts.Series) seriesItem);
+                            Chart.Series.Swap(_dictionarySeries[series], seriesItem);
                     }
                 }
             }

@@ -280,7 +280,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
             // Only lines tagged "Selection" are removed, so other constant lines on the X axis
             // stay in place.
-            var constantLinesToBeRemoved = Diagram.AxisX.ConstantLines.Where(cl => ((ConstantLine)cl).Tag != null && ((ConstantLine)cl).Tag.ToString() == "Selection").Cast<ConstantLine>().ToList();
+            var constantLinesToBeRemoved = Diagram.AxisX.ConstantLines.Where(cl => cl.Tag != null && cl.Tag.ToString() == "Selection").ToList();
             foreach (var constantLineToBeRemoved in constantLinesToBeRemoved)
             {
                 Diagram.AxisX.ConstantLines.Remove(constantLineToBeRemoved);

@@ -169,8 +169,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             {
                 // Passing null for sender and args works only because the handler does not use
                 // them.
-                Action action = () => ZoomFullExtent_ItemClick(null, null);
-                return action;
+                return () => ZoomFullExtent_ItemClick(null, null);
             }
         }
 

@@ -597,7 +597,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 // template, so the Title or colour set above on a grouped series does not survive.
                 // Name is not copied, so the " c" and " e" suffixes still keep each name unique
                 // within the list.
-                SetSeriesAttributes(GenericSeries, series.Where(s => !string.IsNullOrEmpty(((ISeriesAppearance)s).GroupName)).Cast<ISeriesAppearance>().ToList());
+                SetSeriesAttributes(GenericSeries, series.Where(s => !string.IsNullOrEmpty(s.GroupName)).Cast<ISeriesAppearance>().ToList());
                 return series;
             }
         }
@@ -611,8 +611,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         {
             foreach (var series in source)
             {
-                var es = series;
-                foreach (var s in target.Where(s => s.GroupName == es.GroupName))
+                foreach (var s in target.Where(s => s.GroupName == series.GroupName))
                 {
                     SetSeriesAttributes(series, s);
                 }
@@ -624,13 +623,12 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
         /// </summary>
         public static IEnumerable<ISeriesAppearance> SetSeriesAttributes(ISeriesAppearance sourceSeries, IList<ISeriesAppearance> target)
         {
-            ISeriesAppearance series = sourceSeries;
-            if (series == null) return null;
+            if (sourceSeries == null) return null;
 
             // The copy happens here, eagerly, before the method returns.
             foreach (var s in target.Where(s => s.GroupName == sourceSeries.GroupName))
             {
-                SetSeriesAttributes(series, s);
+                SetSeriesAttributes(sourceSeries, s);
             }
             // The returned sequence is lazy and is filtered again on each enumeration. It reflects
             // the target list as it is when read, not as it was when this method returned.

@@ -184,7 +184,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
             this.Controls.Add(this.simpleButtonOK);
             this.Controls.Add(this.simpleButtonCancel);
             this.Controls.Add(this.simpleButtonApply);
-            this.FormBorderStyle = ((FormBorderStyle)(FormBorderStyle.SizableToolWindow));
+            this.FormBorderStyle = FormBorderStyle.SizableToolWindow;
             this.MinimumSize = new System.Drawing.Size(500, 400);
             this.Name = "FormOptions";
             this.Text = "Properties";

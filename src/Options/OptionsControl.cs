@@ -275,7 +275,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
             checkEditShowCriticalLevel.CheckState = _options.ShowCriticalLevel ? CheckState.Checked : CheckState.Unchecked;
 
             //Axes appearance tab page
-            numericUpDownAxisWidth.Value = (decimal)_options.XAxisAppearance.Width;
+            numericUpDownAxisWidth.Value = _options.XAxisAppearance.Width;
             colorEditAxis.Color = _options.XAxisAppearance.Color;
 
             fontEditAxisTitle.Font = _options.XAxisAppearance.Title.Font;
@@ -316,7 +316,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 
             //Graphical styles tab page
             styleSettingsControl1.StyleAppeareanceList =
-                (IEnumerable<IStyleAppearance>)_options.GroupedSeriesAppearances;
+                _options.GroupedSeriesAppearances;
         }
 
         private void TextBoxTitle_TextChanged(object sender, EventArgs e)
@@ -602,7 +602,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 
             foreach (var series in ProfilePlotPresenter.DefaultSeries)
             {
-                newOptions.SeriesAppearances.Add((ISeriesAppearance)series);
+                newOptions.SeriesAppearances.Add(series);
             }
             
             _options.SetData(newOptions);
@@ -647,7 +647,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 
                 foreach (var series in ProfilePlotPresenter.DefaultSeries)
                 {
-                    userOptions.SeriesAppearances.Add((ISeriesAppearance)series);
+                    userOptions.SeriesAppearances.Add(series);
                 }
 
                 userOptions.ReadFromFile(openFileDialog.FileName);
