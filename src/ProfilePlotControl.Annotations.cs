@@ -136,7 +136,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
             // The border and text colour come from the bottom level appearance of the first edge.
             // ElementAt(0) throws if no such appearance exists.
-            var pSeries = _plotPresenter.ProfilePlotAppearance.SeriesAppearances.Where(s => s.Name == Properties.Resources.TitleBottomLevel + " e1").ElementAt(0);
+            var bottomLevelAppearance = _plotPresenter.ProfilePlotAppearance.SeriesAppearances.Where(s => s.Name == Properties.Resources.TitleBottomLevel + " e1").ElementAt(0);
 
             var table = series.DataSource as DataTable;
             if (table == null)
@@ -183,7 +183,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                                              ShapeKind = ShapeKind.Rectangle,
                                              Border =
                                                  {
-                                                     Color = pSeries.LineColor
+                                                     Color = bottomLevelAppearance.LineColor
                                                  },
                                              ConnectorStyle =
                                                  AnnotationConnectorStyle
@@ -202,7 +202,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                                              TextAlignment =
                                                  StringAlignment.Center,
                                              TextColor =
-                                                 pSeries.LineColor
+                                                 bottomLevelAppearance.LineColor
                                          };
 
                     annotation.ShapePosition = new RelativePosition();

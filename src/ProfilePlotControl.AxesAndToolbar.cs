@@ -135,7 +135,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                         // table has at least one row.
                         secondaryAxisX.WholeRange.Auto = false;
 
-                        var positionValues = dataTable.AsEnumerable().Select(al => al.Field<double>(plotSeries.ColumnNamePositionEnd)).Distinct().ToList();
+                        var positionValues = dataTable.AsEnumerable().Select(row => row.Field<double>(plotSeries.ColumnNamePositionEnd)).Distinct().ToList();
 
                         secondaryAxisX.WholeRange.MinValue = positionValues.Min();
                         secondaryAxisX.WholeRange.MaxValue = positionValues.Max();
@@ -231,8 +231,8 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                             {
                                 // The cell is known to be non-null at this point, so the read as
                                 // double cannot fail on DBNull.
-                                var value1 = dataTable.Rows[rowIndex].Field<double>(plotSeries.ColumnName);
-                                var labelText = value1.ToString(DoubleFormat);
+                                var numericValue = dataTable.Rows[rowIndex].Field<double>(plotSeries.ColumnName);
+                                var labelText = numericValue.ToString(DoubleFormat);
 
                                 if (string.IsNullOrEmpty(labelText))
                                 {
@@ -288,11 +288,11 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                         secondaryAxisX.WholeRange.Auto = false;
 
                         var positions =
-                            dataTable.AsEnumerable().Select(al => al.Field<double>(plotSeries.ColumnNamePosition)).Distinct().
+                            dataTable.AsEnumerable().Select(row => row.Field<double>(plotSeries.ColumnNamePosition)).Distinct().
                                 ToList();
 
                         var positionEnds =
-                            dataTable.AsEnumerable().Select(al => al.Field<double>(plotSeries.ColumnNamePositionEnd)).Distinct().
+                            dataTable.AsEnumerable().Select(row => row.Field<double>(plotSeries.ColumnNamePositionEnd)).Distinct().
                                 ToList();
 
                         secondaryAxisX.WholeRange.MinValue = positions.Min();

@@ -161,19 +161,19 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 			// Throws if the series was never registered through AddPlotSeries, so this must run
 			// after it.
 			Series series = _dictionarySeries[plotSeries];
-			List<double[]> doubleList = series.Points.Select(p => p.UserValues).ToList();
+			List<double[]> pointValues = series.Points.Select(p => p.UserValues).ToList();
 			// A series without points keeps the primary axis.
-			if (!doubleList.Any()) return;
+			if (!pointValues.Any()) return;
 			//Define lists for chart converted to integer
-			List<double> userValues = doubleList.ElementAt(0).ToList();
+			List<double> userValues = pointValues.ElementAt(0).ToList();
 			// Builds the integer range [chartMin, chartMax] of the current primary Y axis, e.g.
 			// min 10, max 14 gives 10,11,12,13,14. Math.Max keeps the count at zero when max is
 			// below min, so an inverted range yields an empty sequence instead of throwing.
-			var tempRange = Enumerable.Range(Convert.ToInt32(chartMin), Math.Max(Convert.ToInt32(chartMax) - Convert.ToInt32(chartMin) + 1, 0));
+			var axisRange = Enumerable.Range(Convert.ToInt32(chartMin), Math.Max(Convert.ToInt32(chartMax) - Convert.ToInt32(chartMin) + 1, 0));
 			// Only the first point's values are checked, and they are truncated to int before the
 			// test, so a value of 14.9 still counts as inside a range ending at 14. With an empty
 			// range every series is moved to the secondary axis.
-			if (!tempRange.Contains((int)userValues.Min()) || !tempRange.Contains((int)userValues.Max()))
+			if (!axisRange.Contains((int)userValues.Min()) || !axisRange.Contains((int)userValues.Max()))
 			{
 				SecondaryAxisY yAxis;
 				// At most one secondary Y axis is ever created; later out-of-range series share
@@ -235,9 +235,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 			// Only animation series follow the time step; Min, Max and Snapshot series keep their
 			// fixed values.
 			var tsSeries = _plotPresenter.Series.Where(p => p.ResultType == ResultType.AnimationStep);
-			foreach (var v in tsSeries)
+			foreach (var plotSeries in tsSeries)
 			{
-				var series = v as TsSeries;
+				var series = plotSeries as TsSeries;
 				if (series != null)
 					UpdateTsSeries(series, TimeStep, series.EumItemType);
 			}

@@ -22,16 +22,16 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 		#region events
 		private void TableOfContent1_OnAppearanceChanged(object sender, TocEventArgs e)
 		{
-			ISeriesAppearance isSa = sender as ISeriesAppearance;
+			ISeriesAppearance changedAppearance = sender as ISeriesAppearance;
 			IEnumerable<IStyleAppearance> list = sender as IEnumerable<IStyleAppearance>;
 			// BeginUpdate/EndUpdate bracket all changes so the chart redraws once; an exception in
 			// between skips EndUpdate.
 			BeginUpdate();
-			if (isSa != null)
+			if (changedAppearance != null)
 			{
 				// A single appearance is applied to every matching appearance the presenter
 				// returns, and each is pushed to its chart series.
-				foreach (ISeriesAppearance seriesAppearance in ProfilePlotPresenter.SetSeriesAttributes(isSa, _plotPresenter.ProfilePlotAppearance.SeriesAppearances))
+				foreach (ISeriesAppearance seriesAppearance in ProfilePlotPresenter.SetSeriesAttributes(changedAppearance, _plotPresenter.ProfilePlotAppearance.SeriesAppearances))
 				{
 					UpdateSeriesAppearance(seriesAppearance as IPlotSeries);
 				}
@@ -39,26 +39,26 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 			else if (list != null)
 			{
 				// Every entry must be an ISeriesAppearance; the cast throws otherwise.
-				foreach (ISeriesAppearance tocl in list.Cast<ISeriesAppearance>().ToList())
+				foreach (ISeriesAppearance tocAppearance in list.Cast<ISeriesAppearance>().ToList())
 				{
 					switch (e.Grouping)
 					{
 						case Grouping.Source:
 						{
-							string tocSource = tocl.TocSource;
+							string tocSource = tocAppearance.TocSource;
 							foreach (ISeriesAppearance sa in _plotPresenter.ProfilePlotAppearance.SeriesAppearances.Where(s => s.TocSource == tocSource))
 							{
-								sa.Visible = tocl.Visible;
+								sa.Visible = tocAppearance.Visible;
 								UpdateSeriesAppearance(sa as IPlotSeries);
 							}
 							break;
 						}
 						case Grouping.Group:
 						{
-							string tocGroupName = tocl.TocGroupName;
+							string tocGroupName = tocAppearance.TocGroupName;
 							foreach (ISeriesAppearance sa in _plotPresenter.ProfilePlotAppearance.SeriesAppearances.Where(s => s.TocGroupName == tocGroupName))
 							{
-								sa.Visible = tocl.Visible;
+								sa.Visible = tocAppearance.Visible;
 								UpdateSeriesAppearance(sa as IPlotSeries);
 							}
 							break;

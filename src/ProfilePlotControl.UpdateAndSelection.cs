@@ -115,9 +115,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
             // Secondary axes, vertical lines, annotations and the selection are built after the
             // handlers have filled the data, because they read that data.
-            foreach (var series in _dictionarySeries.Keys.Where(ps => ps.IsExtraXAxis))
+            foreach (var plotSeries in _dictionarySeries.Keys.Where(ps => ps.IsExtraXAxis))
             {
-                UpdateSecondaryAxisX(series);
+                UpdateSecondaryAxisX(plotSeries);
             }
 
             foreach (var plotSeries in _dictionarySeries.Keys.Where(ps => ps.IsVerticalLine || ps.IsVerticalLineTitleVisible))
@@ -290,18 +290,18 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
             Diagram.AxisX.Strips.Clear();
 
             //Manholes
-            foreach (var selectionList in _selectionList)
+            foreach (var selection in _selectionList)
             {
                 // A manhole is drawn as a single line at its PositionEnd. Every other element type
                 // is drawn as a strip from Position to PositionEnd.
-                if (selectionList.Key == Tables.Manholes)
+                if (selection.Key == Tables.Manholes)
                 {
-                    DataTable nT = this.ProfilePlotDataSource.NetworkData.Tables["Nodes"];
-                    foreach (DataRow nR in nT.Rows)
+                    DataTable nodeTable = this.ProfilePlotDataSource.NetworkData.Tables["Nodes"];
+                    foreach (DataRow nodeRow in nodeTable.Rows)
                     {
-                        if(selectionList.Value.Contains(Convert.ToString(nR["Id"])))
+                        if(selection.Value.Contains(Convert.ToString(nodeRow["Id"])))
                         {
-                            var thisPosition = Convert.ToDouble(nR["PositionEnd"]);
+                            var thisPosition = Convert.ToDouble(nodeRow["PositionEnd"]);
                             var constantLine = new ConstantLine{AxisValue = thisPosition,Visible = true,ShowInLegend = false,Color = _selectionColor,Tag="Selection"};
                             constantLine.LineStyle.Thickness = 2;
                             Diagram.AxisX.ConstantLines.Add(constantLine);
@@ -312,7 +312,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
 
                 //Get start table
                 String startTableName = String.Empty;
-                switch (selectionList.Key)
+                switch (selection.Key)
                 {
                     case Tables.Pipes:
                         startTableName = "Links";
@@ -343,7 +343,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI
                 {
                     // Rows with an empty Id are skipped, even when the selection list holds an
                     // empty string.
-                    if (selectionList.Value.Contains(Convert.ToString(startRow["Id"])) && !String.IsNullOrEmpty(Convert.ToString(startRow["Id"])))
+                    if (selection.Value.Contains(Convert.ToString(startRow["Id"])) && !String.IsNullOrEmpty(Convert.ToString(startRow["Id"])))
                     {
                         var startPosition = Convert.ToDouble(startRow["Position"]);
                         var endPosition = Convert.ToDouble(startRow["PositionEnd"]);

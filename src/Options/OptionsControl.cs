@@ -498,7 +498,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 
         private void ToolStripButtonAddLabel_Click(object sender, EventArgs e)
         {
-            var character = new LANNOLOR.Chart.ProfilePlot.Labeling.Label();
+            var label = new LANNOLOR.Chart.ProfilePlot.Labeling.Label();
 
             ISeriesAppearance seriesAppearance = null;
 
@@ -512,11 +512,11 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
                 switch (itemType)
                 {
                     case ItemType.Node:
-                        character.ItemType = ItemType.Node;
+                        label.ItemType = ItemType.Node;
                         seriesAppearance = _options.SeriesAppearances.Where(s => s.Name == "Node Id").ElementAt(0);
                         break;
                     case ItemType.Edge:
-                        character.ItemType = ItemType.Edge;
+                        label.ItemType = ItemType.Edge;
                         seriesAppearance = _options.SeriesAppearances.Where(s => s.Name == "Edge Id").ElementAt(0);
                         break;
                 }
@@ -528,7 +528,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
             // The label is added to the series' annotation list, not to _options.Labels directly.
             // UpdateControls then rebinds the grid to Labels, so the new row shows only if Labels
             // reflects the series annotations.
-            seriesAppearance.Annotations.Add(character);
+            seriesAppearance.Annotations.Add(label);
             UpdateControls();
         }
 
@@ -544,12 +544,12 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
                 switch (itemType)
                 {
                     case ItemType.Node:
-                        var sourceSeriesAppearance = _options.SeriesAppearances.Where(s => s.Name == "Node Id").ElementAt(0);
-                        sourceSeriesAppearance.Annotations.Remove((ILabel)gridViewLabels.GetFocusedRow());
+                        var nodeSeriesAppearance = _options.SeriesAppearances.Where(s => s.Name == "Node Id").ElementAt(0);
+                        nodeSeriesAppearance.Annotations.Remove((ILabel)gridViewLabels.GetFocusedRow());
                         break;
                     case ItemType.Edge:
-                        var targetSeriesAppearance = _options.SeriesAppearances.Where(s => s.Name == "Edge Id").ElementAt(0);
-                        targetSeriesAppearance.Annotations.Remove((ILabel)gridViewLabels.GetFocusedRow());
+                        var edgeSeriesAppearance = _options.SeriesAppearances.Where(s => s.Name == "Edge Id").ElementAt(0);
+                        edgeSeriesAppearance.Annotations.Remove((ILabel)gridViewLabels.GetFocusedRow());
                         break;
                 }
             }
@@ -755,9 +755,9 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
             if (string.IsNullOrEmpty(checkedComboBoxEditSubtitleType.EditValue.ToString()))
                 return;
 
-            MetaData dateType;
-            if (Enum.TryParse(checkedComboBoxEditSubtitleType.EditValue.ToString(), out dateType))
-                _options.SubTitleData = dateType;
+            MetaData subTitleData;
+            if (Enum.TryParse(checkedComboBoxEditSubtitleType.EditValue.ToString(), out subTitleData))
+                _options.SubTitleData = subTitleData;
 
             // The free-text box is enabled only when the Text flag is among the chosen subtitle
             // items. This does not consider subtitle visibility, unlike
