@@ -275,18 +275,27 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 	        _axisAppearance.VisualRange.PanOutsideRange = ((DevExpress.XtraEditors.CheckEdit)sender).Checked;
 	    }
 
+		/// <summary>
+		/// An empty box, or a minus sign typed as the first key of a negative number, means "no
+		/// bound yet".
+		/// </summary>
+		private static bool IsNoBound(string text)
+		{
+			return String.IsNullOrEmpty(text) || text == CultureInfo.CurrentCulture.NumberFormat.NegativeSign;
+		}
+
 	    private void TextEditVisualRangeMin_EditValueChanged(object sender, EventArgs e)
 		{
 			var value = ((DevExpress.XtraEditors.TextEdit)sender).Text;
-			// An empty box, or a minus sign typed first, means "no bound" and is stored as NaN; any
-			// other text has already passed the EditValueChanging check.
-			_axisAppearance.VisualRange.Min = String.IsNullOrEmpty(value) || value == CultureInfo.CurrentCulture.NumberFormat.NegativeSign ? Double.NaN : Convert.ToDouble(value);
+			// "No bound" is stored as NaN; any other text has already passed the EditValueChanging
+			// check.
+			_axisAppearance.VisualRange.Min = IsNoBound(value) ? Double.NaN : Convert.ToDouble(value);
 		}
 
 		private void TextEditVisualRangeMax_EditValueChanged(object sender, EventArgs e)
 		{
 			var value = ((DevExpress.XtraEditors.TextEdit)sender).Text;
-			_axisAppearance.VisualRange.Max = String.IsNullOrEmpty(value) || value == CultureInfo.CurrentCulture.NumberFormat.NegativeSign ? Double.NaN : Convert.ToDouble(value);
+			_axisAppearance.VisualRange.Max = IsNoBound(value) ? Double.NaN : Convert.ToDouble(value);
 		}
 
 		/// <summary>
@@ -299,7 +308,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 		{
 			double result;
 			string text = e.NewValue.ToString();
-			if (!String.IsNullOrEmpty(text) && text != CultureInfo.CurrentCulture.NumberFormat.NegativeSign && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
+			if (!IsNoBound(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
 				e.Cancel = true;
 		}
 
@@ -307,7 +316,7 @@ namespace LANNOLOR.Chart.ProfilePlot.UI.Options
 		{
 			double result;
 			string text = e.NewValue.ToString();
-			if (!String.IsNullOrEmpty(text) && text != CultureInfo.CurrentCulture.NumberFormat.NegativeSign && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
+			if (!IsNoBound(text) && !Double.TryParse(text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out result))
 				e.Cancel = true;
 		}
 
